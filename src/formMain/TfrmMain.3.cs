@@ -1,0 +1,80 @@
+using Borland.Delphi;
+
+namespace formMain {
+    public partial class TfrmMain : Borland.Vcl.TForm
+    {
+        static TfrmMain()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(formMain.Units.formMain).TypeHandle);
+        }
+
+        public TfrmMain(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
+        }
+
+        [TIdentifier("CreateNew")]
+        public TfrmMain(System.ComponentModel.Component AOwner, int Dummy = 0, Borland.Vcl.TCustomForm.__n42ae3995bb5a27f8201ec102 Options = default(Borland.Vcl.TCustomForm.__n42ae3995bb5a27f8201ec102))
+            : base(AOwner, Dummy, Options)
+        {
+        }
+
+        /// <summary>
+        /// Stores the current IP text and the UDP server's default port as the single settings row:
+        /// appends it when the table is empty, otherwise edits the existing row, then posts and
+        /// closes.
+        /// </summary>
+        public void SetActiveSettings()
+        {
+            // Polling runs every 15 seconds, since the interval is in milliseconds.
+            TimerGonderAl.Interval = 15000;
+            TimerGonderAl.Enabled = true;
+            DataModule1.Units.DataModule1.DM1.DsPelvaLor.Open();
+            if (DataModule1.Units.DataModule1.DM1.DsPelvaLor.RecordCount == 0) {
+                DataModule1.Units.DataModule1.DM1.DsPelvaLor.Append();
+            }
+            else {
+                DataModule1.Units.DataModule1.DM1.DsPelvaLor.Edit();
+            }
+            DataModule1.Units.DataModule1.DM1.DsPelvaLorWTRANSIP.AsString = EditIP.Text;
+            DataModule1.Units.DataModule1.DM1.DsPelvaLorWTRANSIPPORT.AsInteger = IdUDPServer1.DefaultPort;
+            DataModule1.Units.DataModule1.DM1.DsPelvaLor.Post();
+            DataModule1.Units.DataModule1.DM1.DsPelvaLor.Close();
+        }
+
+        public string IslemSonucGetirDort(string GUID)
+        {
+            int i, lastTable;
+            System.Data.DataSet sonuc;
+            int j, lastRow;
+            string Result;
+            string result = default(string);
+            gumruk2.GumrukWS GumrukWS = new gumruk2.GumrukWS();
+            try {
+                // A failure to read the system proxy is only logged, and the call still goes ahead
+                // without that proxy.
+                GumrukWS.Proxy = System.Net.WebProxy.GetDefaultProxy();
+            }
+            catch (System.Exception) {
+                KonsolaYaz("Hata: Explorer porxy ayarları okunamadı!", "KIRMIZI");
+            }
+            GumrukWS.Timeout = DataModule1.Units.DataModule1.DM1.ServiceTimeOut;
+
+            sonuc = GumrukWS.IslemSonucGetir4(GUID);
+            result = "";
+            // Scans every table whose first column caption is "Islem" and keeps overwriting, so
+            // the last row of the last such table wins; returns "" if none match.
+            for (i = 0, lastTable = sonuc.Tables.Count - 1; i <= lastTable; i++) {
+                if ((sonuc.Tables[i].Columns.Count > 0) && (string.CompareOrdinal(sonuc.Tables[i].Columns[0].Caption, "Islem") == 0)) {
+                    for (j = 0, lastRow = sonuc.Tables[i].Rows.Count - 1; j <= lastRow; j++) {
+                        result = sonuc.Tables[i].Rows[j]["Islem"].ToString();
+                    }
+                }
+            }
+            // Freed only on the normal path; an exception from the service call skips this.
+            TObjectHelper.Free(GumrukWS);
+            Result = result;
+            return Result;
+        }
+    }
+}
