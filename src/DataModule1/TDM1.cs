@@ -152,6 +152,24 @@ namespace DataModule1
 			this.ImpexDB.Close();
 		}
 
+		/// <summary>
+		/// The metaclass PelvaLor.Main hands to Application.CreateForm: it creates a TDM1 with the
+		/// owner it is given.
+		/// </summary>
+		public class MetaTDM1 : TComponent.MetaTComponent
+		{
+			public static new readonly MetaTDM1 Instance = new MetaTDM1();
+
+			public MetaTDM1() : base(typeof(TDM1))
+			{
+			}
+
+			public override TComponent Create(System.ComponentModel.Component AOwner)
+			{
+				return new TDM1(AOwner);
+			}
+		}
+
 		static TDM1()
 		{
 			// Runs the DataModule1 unit's initialisation before any TDM1 instance is built.

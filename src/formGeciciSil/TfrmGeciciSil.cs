@@ -66,7 +66,7 @@ namespace formGeciciSil
             {
                 // When the box is checked the stored password is the MD5 digest of the typed text,
                 // not the text itself; unchecked stores it verbatim.
-                DataModule1.Units.DataModule1.DM1.GeciciSifre = MD_5.Units.MD_5.MD5(Edit3.Text);
+                DataModule1.Units.DataModule1.DM1.GeciciSifre = MD_5.Units.Md5Hasher.MD5(Edit3.Text);
             }
             else
             {

@@ -72,6 +72,217 @@ namespace formMain{
                       this.EditCevapAlinacak.Text = SysUtils.IntToStr( CevapAlinacak);
                      }
 
+    /// <summary>
+    /// One pass of the send and receive cycle over the queue. The first call of a cycle marks the
+    /// program busy and sets WTRANSPROC to 1, so TimerGonderAlTimer keeps calling until it ends
+    /// the cycle after its ticks. Rows to send (10, 12, 15) go to the service their type names and
+    /// get their GUID (16); a sent row gets its İşlem text (17); a row waiting for its answer
+    /// (17-19) gets it (20). A message that can't be sent ends at 21 and the pass goes on.
+    /// </summary>
+    public void BitBtn2Click(object Sender) {
+                      if( ! (this.UygulamaIslemde)) {
+                        this.UygulamaIslemde = true;
+                        this.UygulamaIslemdeCount = 0;
+                        this.Panel6.Color = TColor.clYellow;
+                        this.Panel6.Refresh() ;
+                        DataModule1.Units.DataModule1.DM1.DsPelvaLorProc.Open() ;
+                        if( DataModule1.Units.DataModule1.DM1.DsPelvaLorProc.RecordCount == 0) {
+                          DataModule1.Units.DataModule1.DM1.DsPelvaLorProc.Append() ;
+                        } else {
+                          DataModule1.Units.DataModule1.DM1.DsPelvaLorProc.Edit() ;
+                        }  
+                        DataModule1.Units.DataModule1.DM1.DsPelvaLorProcWTRANSPROC.Value = 1;
+                        DataModule1.Units.DataModule1.DM1.DsPelvaLorProc.Post() ;
+                        DataModule1.Units.DataModule1.DM1.DsPelvaLorProc.Close() ;
+                      }  
+                      this.UygulamaIslemdeCount++;
+                      this.ProgressBar1.Position = this.UygulamaIslemdeCount;
+                      DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Close() ;
+                      DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Open() ;
+                      while( ! (DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Eof) ) {
+                        DataModule1.Units.DataModule1.DM1.DSWsMesaj.Close() ;
+                        DataModule1.Units.DataModule1.DM1.DSWsMesaj.Parameters.ParamByName( "WSMESAJID").Value = DataModule1.Units.DataModule1.DM1.DsWsMesajQueWSMQWSMESAJID.Value;
+                        DataModule1.Units.DataModule1.DM1.DSWsMesaj.Open() ;
+                        if( DataModule1.Units.DataModule1.DM1.DSWsMesaj.RecordCount > 0) {
+                          string Kullanici = DataModule1.Units.DataModule1.DM1.DSWsMesajWSEDIKODU.Value;
+                          string Sifre = DataModule1.Units.DataModule1.DM1.DSWsMesajWSPASSWORD.Value;
+                          string GUID = DataModule1.Units.DataModule1.DM1.DsWsMesajQueWSMQGUID.Value;
+                          string RefID = DataModule1.Units.DataModule1.DM1.DSWsMesajWSREFID.Value;
+                          switch(DataModule1.Units.DataModule1.DM1.DsWsMesajQueWSMQSTATU.Value)
+                          {
+                            case 10 :
+                            case 12 :
+                            case 15 :
+                                      System.DateTime GonderimZamani = this.SunucuZamani();
+                                      this.MesajDurumu(15, "Mesaj Gönderiliyor");
+                                      DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Edit() ;
+                                      DataModule1.Units.DataModule1.DM1.DsWsMesajQueWSMQMESAJGONDERIMZAMANI.Value = GonderimZamani;
+                                      DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Post() ;
+                                      DataModule1.Units.DataModule1.DM1.DSWsMesaj.Edit() ;
+                                      DataModule1.Units.DataModule1.DM1.DSWsMesajWSMESAJGONDERIMZAMANI.Value = GonderimZamani;
+                                      DataModule1.Units.DataModule1.DM1.DSWsMesaj.Post() ;
+                                      try {
+                                        string Giden = DataModule1.Units.DataModule1.DM1.DSWsMesajWSMESAJXML.Value;
+                                        System.Xml.XmlNode Cevap = null;
+                                        switch(DataModule1.Units.DataModule1.DM1.DsWsMesajQueWSMQTIPI.Value)
+                                        {
+                                          case 0 : 
+                                                   gumruk6.Gumruk_Biztalk_EImzaTescil_TestKontrol_TestKontrolTalepPort KontrolPort = new gumruk6.Gumruk_Biztalk_EImzaTescil_TestKontrol_TestKontrolTalepPort();
+                                                   this.ServisHazirla(KontrolPort);
+                                                   gumruk6.TGelen KontrolGelen = new gumruk6.TGelen();
+                                                   KontrolGelen.RefID = RefID;
+                                                   KontrolGelen.KullaniciAdi = Kullanici;
+                                                   KontrolGelen.Sifre = Sifre;
+                                                   KontrolGelen.BeyannameBilgi = (gumruk6.BeyannameBilgi) XmlOku(typeof(gumruk6.BeyannameBilgi), Giden);
+                                                   Cevap = KontrolPort.Kontrol(KontrolGelen);
+                                                   TObjectHelper.Free(KontrolPort);
+                                                   break;
+                                          case 1 : 
+                                                   gumruk3.Gumruk_Biztalk_EImzaTescil_TestGeciciTescil_TestGeciciTescilTalepPort GeciciPort = new gumruk3.Gumruk_Biztalk_EImzaTescil_TestGeciciTescil_TestGeciciTescilTalepPort();
+                                                   this.ServisHazirla(GeciciPort);
+                                                   Giden = DataModule1.Units.DataModule1.DM1.DSWsMesajWSIMZALANMISXML.AsString;
+                                                   System.Xml.XmlDocument ImzaliXml = new System.Xml.XmlDocument();
+                                                   ImzaliXml.LoadXml(Giden);
+                                                   Cevap = ImzaliXml.DocumentElement;
+                                                   GeciciPort.Tescil(ref Cevap);
+                                                   TObjectHelper.Free(GeciciPort);
+                                                   break;
+                                          case 2 : 
+                                                   gumruk4.Gumruk_Biztalk_EImzaTescil_TestTescil_TestTescilTalepPort TescilPort = new gumruk4.Gumruk_Biztalk_EImzaTescil_TestTescil_TestTescilTalepPort();
+                                                   this.ServisHazirla(TescilPort);
+                                                   gumruk4.TGelen TescilGelen = new gumruk4.TGelen();
+                                                   TescilGelen.RefID = RefID;
+                                                   TescilGelen.KullaniciAdi = Kullanici;
+                                                   TescilGelen.Sifre = Sifre;
+                                                   TescilGelen.registerBilgi = (gumruk4.registerBilgi) XmlOku(typeof(gumruk4.registerBilgi), Giden);
+                                                   Cevap = TescilPort.Tescil(TescilGelen);
+                                                   TObjectHelper.Free(TescilPort);
+                                                   break;
+                                          case 3 : 
+                                                   gumruk5.Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort HatPort = new gumruk5.Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort();
+                                                   this.ServisHazirla(HatPort);
+                                                   gumruk5.TGelen HatGelen = new gumruk5.TGelen();
+                                                   HatGelen.RefID = RefID;
+                                                   HatGelen.KullaniciAdi = Kullanici;
+                                                   HatGelen.Sifre = Sifre;
+                                                   HatGelen.hatBilgi = (gumruk5.hatBilgi) XmlOku(typeof(gumruk5.hatBilgi), Giden);
+                                                   Cevap = HatPort.HatBildir(HatGelen);
+                                                   TObjectHelper.Free(HatPort);
+                                                   break;
+                                        }  
+                                        DataModule1.Units.DataModule1.DM1.DSWsMesaj.Edit() ;
+                                        DataModule1.Units.DataModule1.DM1.DSWsMesajWSMCGIDENXML.Value = Giden;
+                                        DataModule1.Units.DataModule1.DM1.DSWsMesaj.Post() ;
+                                        // The answered Root holds the GUID under which the service keeps the message.
+                                        GUID = Cevap == null ? "" : Cevap.InnerText.Trim();
+                                        DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Edit() ;
+                                        DataModule1.Units.DataModule1.DM1.DsWsMesajQueWSMQGUID.Value = GUID;
+                                        DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Post() ;
+                                        DataModule1.Units.DataModule1.DM1.DSWsMesaj.Edit() ;
+                                        DataModule1.Units.DataModule1.DM1.DSWsMesajWSGUID.Value = GUID;
+                                        DataModule1.Units.DataModule1.DM1.DSWsMesaj.Post() ;
+                                        this.MesajDurumu(16, "Gönderildi");
+                                        this.KonsolaYaz("MESAJ GÖNDERİLDİ. REFERANS: " + RefID + " GUID: " + GUID, "YESIL");
+                                      } catch(Exception E) {
+                                        DataModule1.Units.DataModule1.DM1.DSWsMesaj.Edit() ;
+                                        DataModule1.Units.DataModule1.DM1.DSWsMesajWSGONDERIMSONUCMESAJI.Value = Borland.Delphi.Units.System.Copy( E.Message, 1, 255);
+                                        DataModule1.Units.DataModule1.DM1.DSWsMesaj.Post() ;
+                                        this.MesajDurumu(21, Borland.Delphi.Units.System.Copy( E.Message, 1, 100));
+                                        this.KonsolaYaz("HATA: MESAJ GÖNDERİLEMEDİ. REFERANS: " + RefID + " " + E.Message, "KIRMIZI");
+                                      }
+                                      break;
+                            case 16 : 
+                                      try {
+                                        string Islem = this.IslemSonucGetirDort( GUID);
+                                        if( System.String.Compare( Islem, "") != 0) {
+                                          this.MesajDurumu(17, Borland.Delphi.Units.System.Copy( Islem, 1, 100));
+                                          this.KonsolaYaz("İŞLEM KODU ALINDI. GUID: " + GUID + " " + Islem, "SIYAH");
+                                        }  
+                                      } catch(Exception E) {
+                                        this.KonsolaYaz("HATA: İŞLEM SONUCU ALINAMADI. GUID: " + GUID + " " + E.Message, "KIRMIZI");
+                                      }
+                                      break;
+                            case 17 :
+                            case 18 :
+                            case 19 : 
+                                      try {
+                                        gumruk2.GumrukWS SonucServisi = new gumruk2.GumrukWS();
+                                        this.ServisHazirla(SonucServisi);
+                                        System.Data.DataSet Sonuc = SonucServisi.IslemSonucGetir( GUID, Kullanici, Sifre);
+                                        TObjectHelper.Free(SonucServisi);
+                                        bool SatirVar = false;
+                                        if( Sonuc != null) {
+                                          foreach( System.Data.DataTable Tablo in Sonuc.Tables) {
+                                            SatirVar = SatirVar || Tablo.Rows.Count > 0;
+                                          }
+                                        }  
+                                        if( SatirVar) {
+                                          System.DateTime CevapZamani = this.SunucuZamani();
+                                          DataModule1.Units.DataModule1.DM1.DSWsMesaj.Edit() ;
+                                          DataModule1.Units.DataModule1.DM1.DSWsMesajWSMCGELENXML.Value = Sonuc.GetXml();
+                                          DataModule1.Units.DataModule1.DM1.DSWsMesajWSMCCEVAPALIMZAMANI.Value = CevapZamani;
+                                          DataModule1.Units.DataModule1.DM1.DSWsMesajWSMCALINDI.Value = true;
+                                          DataModule1.Units.DataModule1.DM1.DSWsMesajWSMCCEVAPTIPI.Value = DataModule1.Units.DataModule1.DM1.DsWsMesajQueWSMQTIPI.Value;
+                                          DataModule1.Units.DataModule1.DM1.DSWsMesaj.Post() ;
+                                          this.MesajDurumu(20, "Sonuc geldi");
+                                          this.KonsolaYaz("SONUÇ GELDİ. GUID: " + GUID, "YESIL");
+                                        }  
+                                      } catch(Exception E) {
+                                        this.KonsolaYaz("HATA: SONUÇ ALINAMADI. GUID: " + GUID + " " + E.Message, "KIRMIZI");
+                                      }
+                                      break;
+                          }  
+                        }  
+                        DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Next() ;
+                      }
+                      DataModule1.Units.DataModule1.DM1.DSWsMesaj.Close() ;
+                      DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Close() ;
+                      this.BitBtn3Click(Sender) ;
+                     }
+
+    /// <summary>
+    /// Gives the queue row and its message row the same status, each posted at once.
+    /// </summary>
+    internal void MesajDurumu(int Statu, string StatuStr) {
+                      DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Edit() ;
+                      DataModule1.Units.DataModule1.DM1.DsWsMesajQueWSMQSTATU.Value = Statu;
+                      DataModule1.Units.DataModule1.DM1.DsWsMesajQue.Post() ;
+                      DataModule1.Units.DataModule1.DM1.DSWsMesaj.Edit() ;
+                      DataModule1.Units.DataModule1.DM1.DSWsMesajWSSTATU.Value = Statu;
+                      DataModule1.Units.DataModule1.DM1.DSWsMesajWSSTATUSTR.Value = StatuStr;
+                      DataModule1.Units.DataModule1.DM1.DSWsMesaj.Post() ;
+                     }
+
+    /// <summary>
+    /// The database server's date and time, used in place of the local clock.
+    /// </summary>
+    internal System.DateTime SunucuZamani() {
+                      DataModule1.Units.DataModule1.DM1.DsServerDateTime.Open() ;
+                      System.DateTime Zaman = DataModule1.Units.DataModule1.DM1.DsServerDateTimeTARIHZAMAN.Value;
+                      DataModule1.Units.DataModule1.DM1.DsServerDateTime.Close() ;
+                      return Zaman;
+                     }
+
+    /// <summary>
+    /// Every service call goes through the system proxy, as lemdeKalmGeiciTescilNoSil1Click's
+    /// does, with the program's time-out.
+    /// </summary>
+    internal void ServisHazirla(System.Web.Services.Protocols.SoapHttpClientProtocol Servis) {
+                      try {
+                        Servis.Proxy = WebProxy.GetDefaultProxy();
+                      } catch(Exception) {
+                        this.KonsolaYaz("Hata: Explorer porxy ayarları okunamadı!", "KIRMIZI");
+                      }
+                      Servis.Timeout = DataModule1.Units.DataModule1.DM1.ServiceTimeOut;
+                     }
+
+    /// <summary>
+    /// Reads a message part from the XML that Impex wrote.
+    /// </summary>
+    internal static object XmlOku(System.Type Tip, string Xml) {
+                      return new System.Xml.Serialization.XmlSerializer( Tip).Deserialize( new System.IO.StringReader( Xml));
+                     }
+
     public void BitBtn10Click(object Sender) {
                      }
 

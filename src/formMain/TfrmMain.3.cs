@@ -8,6 +8,24 @@ namespace formMain {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(formMain.Units.formMain).TypeHandle);
         }
 
+        /// <summary>
+        /// The metaclass PelvaLor.Main hands to Application.CreateForm: it creates a TfrmMain with
+        /// the owner it is given.
+        /// </summary>
+        public class MetaTfrmMain : Borland.Vcl.TComponent.MetaTComponent
+        {
+            public static new readonly MetaTfrmMain Instance = new MetaTfrmMain();
+
+            public MetaTfrmMain() : base(typeof(TfrmMain))
+            {
+            }
+
+            public override Borland.Vcl.TComponent Create(System.ComponentModel.Component AOwner)
+            {
+                return new TfrmMain(AOwner);
+            }
+        }
+
         public TfrmMain(System.ComponentModel.Component AOwner)
             : base(AOwner)
         {

@@ -21,14 +21,16 @@ namespace gumruk2
     {
 
         /// <summary>
-        /// The endpoint is set once here. Callers may reassign Url on the instance afterwards, and
-        /// every later call then goes to the new address.
+        /// The endpoint is set here: the real address, or the appSettings value keyed by this
+        /// class's full name when one is configured. Callers may reassign Url on the instance
+        /// afterwards, and every later call then goes to the new address.
         /// </summary>
         public GumrukWS() {
-            // The address uses https, so the credentials that each operation sends as ordinary
+            // The real address uses https, so the credentials that each operation sends as ordinary
             // body parameters travel over TLS. No session is kept, so the user name and password
             // are sent again on every call.
             this.Url = "https://bilgewebservisler.gumruk.gov.tr/GumrukSorgulamaWS/GumrukWS.asmx";
+            this.Url = System.Configuration.ConfigurationManager.AppSettings[GetType().FullName] ?? this.Url;
         }
 		
         /// <summary>

@@ -18,6 +18,7 @@ namespace gumruk3 {
         
         public Gumruk_Biztalk_EImzaTescil_TestGeciciTescil_TestGeciciTescilTalepPort() {
             this.Url = "https://bilgewebservisler.gumruk.gov.tr/Gumruk.Biztalk.Integration/TestGeciciTescil.asmx";
+            this.Url = System.Configuration.ConfigurationManager.AppSettings[GetType().FullName] ?? this.Url;
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Gumruk.BizTalk.Integration/Gumruk_Biztalk_EImzaTescil_TestGeciciTescil_Te" +

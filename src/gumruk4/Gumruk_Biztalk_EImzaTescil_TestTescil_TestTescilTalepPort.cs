@@ -18,11 +18,13 @@ using System.ComponentModel;
 [TUnitName("gumruk4.TestTescil")]
 public class Gumruk_Biztalk_EImzaTescil_TestTescil_TestTescilTalepPort : SoapHttpClientProtocol {
             /// <summary>
-            /// Every new instance targets the live endpoint below; set Url after construction to
-            /// point elsewhere.
+            /// Every new instance targets the live endpoint below, or the appSettings value keyed by
+            /// this class's full name when one is configured; set Url after construction to point
+            /// elsewhere.
             /// </summary>
             public Gumruk_Biztalk_EImzaTescil_TestTescil_TestTescilTalepPort() {
                 this.Url = "https://bilgewebservisler.gumruk.gov.tr/Gumruk.Biztalk.Integration/TestTescil.asmx";
+                this.Url = System.Configuration.ConfigurationManager.AppSettings[GetType().FullName] ?? this.Url;
             }
 
             /// <remarks/>

@@ -93,12 +93,14 @@ public class Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort: Sy
 
 		
 	/// <summary>
-	/// The constructor fixes the test endpoint; callers may overwrite Url afterwards to point the
-	/// same proxy elsewhere.
+	/// The constructor sets the test endpoint, or the appSettings value keyed by this class's full
+	/// name when one is configured; callers may overwrite Url afterwards to point the same proxy
+	/// elsewhere.
 	/// </summary>
 	public Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort() {
 				this.Url = "https://bilgewebservisler.gumruk.gov.tr/Gumruk.Biztalk.Integration/TestHatBildir." +
 				"asmx";
+				this.Url = System.Configuration.ConfigurationManager.AppSettings[GetType().FullName] ?? this.Url;
 		}
 	
 			/// <summary>

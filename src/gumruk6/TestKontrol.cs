@@ -14,8 +14,9 @@ namespace gumruk6
 	using Borland.Delphi;
 
 	/// <summary>
-	/// This proxy posts SOAP 1.1 over HTTPS; Url is fixed in the constructor and can be set again
-	/// on an instance before calling Kontrol.
+	/// This proxy posts SOAP 1.1 over HTTPS to the real address that the constructor sets, or to the
+	/// appSettings value keyed by this class's full name when one is configured; Url can be set
+	/// again on an instance before calling Kontrol.
 	/// </summary>
 	[TUnitName("gumruk6.TestKontrol")]
 	[DesignerCategory("code")]
@@ -29,6 +30,7 @@ namespace gumruk6
 			// into one URL.
 			Url = "https://bilgewebservisler.gumruk.gov.tr/Gumruk.Biztalk.Integration/TestKon" +
 				"trol.asmx";
+			Url = System.Configuration.ConfigurationManager.AppSettings[GetType().FullName] ?? Url;
 		}
 		/// <summary>
 		/// The SOAPAction and the request and response namespaces must match the service's binding,
