@@ -284,9 +284,35 @@ namespace formMain{
                      }
 
     public void BitBtn10Click(object Sender) {
+                      // WSSETTINGS keeps a single row: it is added when the table is empty and
+                      // edited otherwise, as SetActiveSettings does with PELVALOR.
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGS.Open() ;
+                      if( DataModule1.Units.DataModule1.DM1.DsWSSETTINGS.RecordCount == 0) {
+                        DataModule1.Units.DataModule1.DM1.DsWSSETTINGS.Append() ;
+                      } else {
+                        DataModule1.Units.DataModule1.DM1.DsWSSETTINGS.Edit() ;
+                      }  
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSOTOMATIKGONDERIM.Value = this.CheckBox1.Checked;
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSCEVAPKONTROLSURESI.AsString = this.EditCevapKontrolSure.Text;
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSPROXYKULLANILACAK.Value = this.CheckBox2.Checked;
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSPROXYIP.Value = this.EditProxyIP.Text;
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSPROXYPORT.AsString = this.EditProxyPort.Text;
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGS.Post() ;
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGS.Close() ;
+                      this.Alanlar(false) ;
                      }
 
     public void BitBtn9Click(object Sender) {
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGS.Open() ;
+                      if( DataModule1.Units.DataModule1.DM1.DsWSSETTINGS.RecordCount > 0) {
+                        this.CheckBox1.Checked = DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSOTOMATIKGONDERIM.Value;
+                        this.EditCevapKontrolSure.Text = DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSCEVAPKONTROLSURESI.AsString;
+                        this.CheckBox2.Checked = DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSPROXYKULLANILACAK.Value;
+                        this.EditProxyIP.Text = DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSPROXYIP.Value;
+                        this.EditProxyPort.Text = DataModule1.Units.DataModule1.DM1.DsWSSETTINGSWSSPROXYPORT.AsString;
+                      }  
+                      DataModule1.Units.DataModule1.DM1.DsWSSETTINGS.Close() ;
+                      this.Alanlar(true) ;
                      }
 
     public void Ayarlar1Click(object Sender) {

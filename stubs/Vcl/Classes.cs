@@ -14,7 +14,7 @@ namespace Borland.Vcl
     {
     }
 
-    public class TComponent : System.ComponentModel.Component
+    public partial class TComponent : System.ComponentModel.Component
     {
         /// <summary>The metaclass of TComponent: creates an instance of its class with an owner.</summary>
         public class MetaTComponent : MetaClass

@@ -20,6 +20,7 @@ namespace Borland.Vcl
         private TAlign FAlign;
         private TColor FColor = TColor.clBtnFace;
         private TNotifyEvent FOnClick;
+        private bool FVisible = true, FEnabled = true;
 
         public TControl(Component AOwner) : base(AOwner) { }
 
@@ -43,8 +44,9 @@ namespace Borland.Vcl
         public int Top { get { return Control.Top; } set { Control.Top = value; } }
         public int Width { get { return Control.Width; } set { Control.Width = value; } }
         public int Height { get { return Control.Height; } set { Control.Height = value; } }
-        public virtual bool Visible { get { return Control.Visible; } set { Control.Visible = value; } }
-        public bool Enabled { get { return Control.Enabled; } set { Control.Enabled = value; } }
+        // VCL's Visible and Enabled are the control's own; Windows Forms' getters also look at the parents.
+        public virtual bool Visible { get { return FVisible; } set { FVisible = value; Control.Visible = value; } }
+        public bool Enabled { get { return FEnabled; } set { FEnabled = value; Control.Enabled = value; } }
         public string Hint { get; set; }
         public int TabOrder { get { return Control.TabIndex; } set { Control.TabIndex = value; } }
         public virtual string Text { get { return Control.Text; } set { Control.Text = value; } }

@@ -49,7 +49,7 @@ namespace formConnection.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DataModule1.Units.DataModule1).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Kripto.Units.Kripto).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(fonksiyonlar.Units.fonksiyonlar).TypeHandle);
-			AppPath = System.AppDomain.CurrentDomain.BaseDirectory;
+			AppPath = System.IO.Path.GetDirectoryName(typeof(formConnection).Assembly.Location) + System.IO.Path.DirectorySeparatorChar;
 			hp();
 		}
 		
