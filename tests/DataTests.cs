@@ -28,6 +28,9 @@ namespace PelvaLor.Tests
             // A fresh application, since one that was terminated ends every modal loop.
             Borland.Vcl.Units.Forms.Application = new TApplication(null);
             if (DM1 == null) DataModule1.Units.DataModule1.DM1 = (TDM1)TDM1.MetaTDM1.Instance.Create(null);
+            frmMain = new TfrmMain(null, 0, 0);
+            Borland.Vcl.Units.Classes.ReadComponentRes("TfrmMain", frmMain);
+            formMain.Units.formMain.frmMain = frmMain;
             // Each test gets its own copy of the catalog, in the stand-in's default folder
             // ("sqlserver" beside the program) under the server IMPEXSQL; Dispose deletes it.
             string server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sqlserver", "IMPEXSQL");
@@ -38,10 +41,7 @@ namespace PelvaLor.Tests
             DM1.ImpexDB.Close();
             DM1.ImpexDB.ConnectionString = "Provider=SQLOLEDB.1;Password=\"\";Persist Security Info=True;User ID=sa;Initial Catalog=" + catalog + ";Data Source=IMPEXSQL";
             DM1.ImpexDB.Open();
-
-            frmMain = new TfrmMain(null, 0, 0);
-            Borland.Vcl.Units.Classes.ReadComponentRes("TfrmMain", frmMain);
-            formMain.Units.formMain.frmMain = frmMain;
+            // What FormCreate sets before the gate.
             DM1.Uyarlama = "3.0";
             DM1.Derleme = "30";
             DM1.ServiceTimeOut = 50000;

@@ -63,8 +63,6 @@ namespace Borland.Vcl
 
         internal TParameters(TStrings ASQL) { FSQL = ASQL; }
 
-        public int Count { get { Refresh(); return FItems.Count; } }
-
         public TParameter FindParam(string AName)
         {
             Refresh();

@@ -14,7 +14,7 @@ namespace Borland.Vcl
 
     public enum TFieldKind { fkData, fkCalculated, fkLookup, fkInternalCalc, fkAggregate }
 
-    public enum TDataSetState { dsInactive, dsBrowse, dsEdit, dsInsert, dsCalcFields }
+    internal enum TDataSetState { dsInactive, dsBrowse, dsEdit, dsInsert, dsCalcFields }
 
     public class EDatabaseError : Exception
     {
@@ -34,7 +34,7 @@ namespace Borland.Vcl
         private int FRecNo = -1;
         private object[] FBuffer;
         private bool[] FModified;
-        private bool FBof = true, FEof = true, FDefaultFields;
+        private bool FEof = true, FDefaultFields;
         private TDataSetState FState;
         public TDataSetNotifyEvent OnCalcFields;
 
@@ -47,11 +47,8 @@ namespace Borland.Vcl
         /// returns the row id and gives the new identity value of an inserted row.</summary>
         protected abstract int InternalPost(int ARowId, IDictionary<string, object> AValues, out object AIdentity);
 
-        public TDataSetState State { get { return FState; } }
         public bool Active { get { return FState != TDataSetState.dsInactive; } set { if (value) Open(); else Close(); } }
         public bool Eof { get { return FEof; } }
-        public bool Bof { get { return FBof; } }
-        public bool IsEmpty() { return FRecords.Count == 0; }
         public int FieldCount { get { return FFields.Count; } }
         public TField get_Fields(int AIndex) { return FFields[AIndex]; }
         internal List<TField> FieldList { get { return FFields; } }
@@ -65,7 +62,7 @@ namespace Borland.Vcl
         public int RecNo
         {
             get { return FRecNo + 1; }
-            set { CheckBrowseMode(); if (value >= 1 && value <= FRecords.Count) MoveTo(value - 1, false, false); }
+            set { CheckBrowseMode(); if (value >= 1 && value <= FRecords.Count) MoveTo(value - 1, false); }
         }
 
         public void Open()
@@ -105,7 +102,7 @@ namespace Borland.Vcl
                 FRowIds.Add(result.RowIds != null ? result.RowIds[r] : -1);
             }
             FState = TDataSetState.dsBrowse;
-            MoveTo(0, true, FRecords.Count == 0);
+            MoveTo(0, FRecords.Count == 0);
             DataEvent(true);
         }
 
@@ -118,7 +115,7 @@ namespace Borland.Vcl
             FRowIds.Clear();
             FRecNo = -1;
             FBuffer = null;
-            FBof = FEof = true;
+            FEof = true;
             if (FDefaultFields) DestroyFields();
             DataEvent(true);
         }
@@ -130,28 +127,26 @@ namespace Borland.Vcl
             FDefaultFields = false;
         }
 
-        public void First() { CheckBrowseMode(); MoveTo(0, true, FRecords.Count == 0); }
+        public void First() { CheckBrowseMode(); MoveTo(0, FRecords.Count == 0); }
 
-        public void Last() { CheckBrowseMode(); MoveTo(FRecords.Count - 1, FRecords.Count == 0, true); }
+        public void Last() { CheckBrowseMode(); MoveTo(FRecords.Count - 1, true); }
 
         public void Next()
         {
             CheckBrowseMode();
-            if (FRecNo < FRecords.Count - 1) MoveTo(FRecNo + 1, false, false);
+            if (FRecNo < FRecords.Count - 1) MoveTo(FRecNo + 1, false);
             else FEof = true;
         }
 
         public void Prior()
         {
             CheckBrowseMode();
-            if (FRecNo > 0) MoveTo(FRecNo - 1, false, false);
-            else FBof = true;
+            if (FRecNo > 0) MoveTo(FRecNo - 1, false);
         }
 
-        private void MoveTo(int ARecNo, bool ABof, bool AEof)
+        private void MoveTo(int ARecNo, bool AEof)
         {
             FRecNo = FRecords.Count == 0 ? -1 : Math.Max(0, Math.Min(ARecNo, FRecords.Count - 1));
-            FBof = ABof;
             FEof = AEof;
             FBuffer = FRecNo < 0 ? null : ReadRecord(FRecNo);
             DataEvent(false);
@@ -191,8 +186,6 @@ namespace Borland.Vcl
             DataEvent(false);
         }
 
-        public void Insert() { Append(); }
-
         /// <summary>Writes the record being edited or added to its table and returns to browsing.</summary>
         public void Post()
         {
@@ -211,7 +204,7 @@ namespace Borland.Vcl
             if (inserting) { FRecords.Add(FBuffer); FRowIds.Add(rowId); FRecNo = FRecords.Count - 1; }
             else FRecords[FRecNo] = FBuffer;
             FState = TDataSetState.dsBrowse;
-            MoveTo(FRecNo, false, false);
+            MoveTo(FRecNo, false);
             DataEvent(true);
         }
 
@@ -219,7 +212,7 @@ namespace Borland.Vcl
         {
             if (FState != TDataSetState.dsEdit && FState != TDataSetState.dsInsert) return;
             FState = TDataSetState.dsBrowse;
-            MoveTo(FRecNo, FBof, FEof);
+            MoveTo(FRecNo, FEof);
         }
 
         public TField FindField(string AFieldName)
@@ -291,7 +284,6 @@ namespace Borland.Vcl
         public int Size;
         public bool Visible = true;
         public bool ReadOnly;
-        public bool Required;
         private string FDisplayLabel;
 
         public TField(System.ComponentModel.Component AOwner) : base(AOwner) { }
@@ -337,8 +329,6 @@ namespace Borland.Vcl
             }
         }
 
-        public bool IsNull { get { return Data == null; } }
-        public void Clear() { Data = null; }
         public object AsVariant { get { return Data; } set { Data = value == null || value is DBNull ? null : ToData(value); } }
 
         /// <summary>The text of the value, "" for NULL.</summary>
@@ -349,7 +339,6 @@ namespace Borland.Vcl
         }
 
         public int AsInteger { get { object v = Data; return v == null ? 0 : Convert.ToInt32(v, Inv); } set { Data = ToData(value); } }
-        public double AsFloat { get { object v = Data; return v == null ? 0 : Convert.ToDouble(v, Inv); } set { Data = ToData(value); } }
         public bool AsBoolean { get { object v = Data; return v != null && (v is string ? bool.Parse((string)v) : Convert.ToBoolean(v, Inv)); } set { Data = ToData(value); } }
         public DateTime AsDateTime { get { object v = Data; return v == null ? DateTime.FromOADate(0) : Convert.ToDateTime(v, Inv); } set { Data = ToData(value); } }
 
@@ -441,28 +430,23 @@ namespace Borland.Vcl
         }
     }
 
-    /// <summary>image: Value holds the bytes; AsString reads and writes them as UTF-8 text.</summary>
+    /// <summary>image: the bytes; AsString reads and writes them as UTF-8 text.</summary>
     public class TBlobField : TField
     {
         public TBlobField(System.ComponentModel.Component AOwner) : base(AOwner) { }
-        public byte[] Value { get { return Data as byte[] ?? ToBytes(Data); } set { Data = value; } }
         public override string AsString
         {
             get { object v = Data; return v == null ? "" : v is byte[] ? Encoding.UTF8.GetString((byte[])v) : Convert.ToString(v, Inv); }
             set { Data = ToData(value); }
         }
-        protected override object ToData(object AValue) { return ToBytes(AValue); }
-        private static byte[] ToBytes(object AValue)
-        {
-            return AValue == null ? new byte[0] : AValue as byte[] ?? Encoding.UTF8.GetBytes(Convert.ToString(AValue, Inv));
-        }
+        protected override object ToData(object AValue) { return AValue as byte[] ?? Encoding.UTF8.GetBytes(Convert.ToString(AValue, Inv)); }
     }
 
     /// <summary>text: Value is the text.</summary>
     public class TMemoField : TBlobField
     {
         public TMemoField(System.ComponentModel.Component AOwner) : base(AOwner) { }
-        public new string Value { get { return AsString; } set { AsString = value; } }
+        public string Value { get { return AsString; } set { AsString = value; } }
         protected override object ToData(object AValue) { return AValue is byte[] ? Encoding.UTF8.GetString((byte[])AValue) : Convert.ToString(AValue, Inv); }
     }
 

@@ -228,14 +228,14 @@ namespace Borland.Vcl
             return new Ident { Text = word };
         }
 
-        // Quoted parts ('' for a quote), #NNN character codes, `+` joining the lines of a long text.
+        // Quoted parts ('' for a quote) and #NNN character codes written next to each other, and `+`
+        // joining the lines of a long text. Quoted lines without `+` are separate items of a list.
         private string ReadString()
         {
             StringBuilder text = new StringBuilder();
-            while (true)
+            SkipBlanks();
+            while (FPos < FText.Length)
             {
-                SkipBlanks();
-                if (FPos >= FText.Length) break;
                 char c = FText[FPos];
                 if (c == '\'')
                 {
@@ -253,8 +253,11 @@ namespace Borland.Vcl
                     while (char.IsDigit(FText[FPos])) FPos++;
                     text.Append((char)int.Parse(FText.Substring(start, FPos - start)));
                 }
-                else if (c == '+') FPos++;
                 else break;
+                int end = FPos;
+                SkipBlanks();
+                if (FPos < FText.Length && FText[FPos] == '+') { FPos++; SkipBlanks(); }
+                else if (FPos != end) { FPos = end; break; }
             }
             return text.ToString();
         }
