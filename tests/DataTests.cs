@@ -55,12 +55,12 @@ namespace PelvaLor.Tests
 
             frmMain.CheckBox1.Checked = true;
             frmMain.CheckBox2.Checked = true;
-            frmMain.EditProxyIP.Text = "10.0.0.5";
+            frmMain.EditProxyIP.Text = "127.0.0.1";
             frmMain.EditProxyPort.Text = "8080";
             frmMain.BitBtn10.OnClick(frmMain.BitBtn10);
             Assert.False(frmMain.EditProxyIP.Enabled);
             Dictionary<string, object> row = Assert.Single(Rows("WSSETTINGS"));
-            Assert.Equal(new object[] { true, 20, true, "10.0.0.5", 8080 },
+            Assert.Equal(new object[] { true, 20, true, "127.0.0.1", 8080 },
                 new[] { row["WSSOTOMATIKGONDERIM"], row["WSSCEVAPKONTROLSURESI"], row["WSSPROXYKULLANILACAK"], row["WSSPROXYIP"], row["WSSPROXYPORT"] });
 
             // The second Kaydet edits that row; an empty number is stored as NULL.
@@ -77,7 +77,7 @@ namespace PelvaLor.Tests
             frmMain.BitBtn9.OnClick(frmMain.BitBtn9);
             Assert.True(frmMain.CheckBox1.Checked);
             Assert.False(frmMain.CheckBox2.Checked);
-            Assert.Equal(new[] { "20", "10.0.0.5", "" }, new[] { frmMain.EditCevapKontrolSure.Text, frmMain.EditProxyIP.Text, frmMain.EditProxyPort.Text });
+            Assert.Equal(new[] { "20", "127.0.0.1", "" }, new[] { frmMain.EditCevapKontrolSure.Text, frmMain.EditProxyIP.Text, frmMain.EditProxyPort.Text });
         }
 
         [Fact]

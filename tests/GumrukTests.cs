@@ -14,13 +14,24 @@ namespace PelvaLor.Tests
     /// <summary>The customs stand-in, started on the loopback port that tests/App.config names.</summary>
     public sealed class GumrukServisi : IDisposable
     {
-        private readonly Process FServis;
+        private Process FServis;
 
         public GumrukServisi()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GumrukServis.exe");
-            FServis = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 127.0.0.1:48081") { UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.Equal("listening 127.0.0.1:48081", FServis.StandardOutput.ReadLine());
+            for (int deneme = 1; ; deneme++)
+            {
+                FServis = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 127.0.0.1:48081") { UseShellExecute = false, RedirectStandardOutput = true });
+                string satir = FServis.StandardOutput.ReadLine();
+                if (satir != null || deneme == 40)
+                {
+                    Assert.Equal("listening 127.0.0.1:48081", satir);
+                    return;
+                }
+                // The port is still held by an earlier run's closed connections: wait and try again.
+                FServis.WaitForExit();
+                System.Threading.Thread.Sleep(2000);
+            }
         }
 
         public void Dispose()
