@@ -31,7 +31,6 @@ namespace Borland.Vcl
         private TComponent FOwner;
         private bool FDestroying;
         public string Name = "";
-        public int Tag;
 
         public TComponent(System.ComponentModel.Component AOwner)
         {
@@ -40,9 +39,6 @@ namespace Borland.Vcl
         }
 
         public TComponent Owner { get { return FOwner; } }
-        public int ComponentCount { get { return FComponents.Count; } }
-        public TComponent get_Components(int AIndex) { return FComponents[AIndex]; }
-        public bool Destroying { get { return FDestroying; } }
 
         public TComponent FindComponent(string AName)
         {
@@ -91,7 +87,6 @@ namespace Borland.Vcl
         public abstract void set_Strings(int AIndex, string AValue);
         public abstract int Add(string S);
         public abstract void Clear();
-        public abstract void Delete(int AIndex);
 
         public void Append(string S) { Add(S); }
 
@@ -123,8 +118,6 @@ namespace Borland.Vcl
                 foreach (string line in value) Add(line);
             }
         }
-
-        public void Assign(TStrings ASource) { Text = ASource.Text; }
     }
 
     public class TStringList : TStrings
@@ -135,7 +128,6 @@ namespace Borland.Vcl
         public override void set_Strings(int AIndex, string AValue) { FItems[AIndex] = AValue; }
         public override int Add(string S) { FItems.Add(S); return FItems.Count - 1; }
         public override void Clear() { FItems.Clear(); }
-        public override void Delete(int AIndex) { FItems.RemoveAt(AIndex); }
 
         /// <summary>Reads a text file, one line a string, in the system's ANSI code page as VCL does.</summary>
         public void LoadFromFile(string AFileName)

@@ -43,7 +43,6 @@ namespace Borland.Vcl
         public override string get_Strings(int AIndex) { return Lines[AIndex]; }
         public override void set_Strings(int AIndex, string AValue) { string[] lines = Lines; lines[AIndex] = AValue; Lines = lines; }
         public override void Clear() { FBox.Clear(); }
-        public override void Delete(int AIndex) { List<string> lines = new List<string>(Lines); lines.RemoveAt(AIndex); Lines = lines.ToArray(); }
 
         public override int Add(string S)
         {

@@ -28,7 +28,6 @@ namespace Borland.Vcl
     {
         int length { get; }
         IDOMNode this[int index] { get; }
-        IDOMNode getNamedItem(string name);
     }
 
     public interface IDOMDocument : IDOMNode
@@ -110,7 +109,6 @@ namespace Borland.Vcl
         public TCLRDOMNamedNodeMap(XmlNamedNodeMap AMap) { FMap = AMap; }
         public int length { get { return FMap.Count; } }
         public IDOMNode this[int index] { get { return FMap.Item(index) == null ? null : new TCLRDOMNode(FMap.Item(index)); } }
-        public IDOMNode getNamedItem(string name) { XmlNode node = FMap.GetNamedItem(name); return node == null ? null : new TCLRDOMNode(node); }
     }
 
     /// <summary>The DOM implementation over System.Xml's.</summary>
@@ -118,6 +116,5 @@ namespace Borland.Vcl
     {
         private readonly XmlImplementation FCLRImplementation;
         public TCLRDOMImplementation(XmlImplementation AImplementation) { FCLRImplementation = AImplementation ?? new XmlImplementation(); }
-        public XmlImplementation CLRImplementation { get { return FCLRImplementation; } }
     }
 }
