@@ -126,16 +126,28 @@ namespace PelvaLor.Tests
         public void TrayMenuItemsOpenTheWindowOnTheirPage()
         {
             TfrmMain form = MainForm();
-            TTabSheet shown = null;
-            Func<bool> close = () => { if (!form.Showing) return false; shown = form.PageControl1.ActivePage; form.Close(); return true; };
-
-            Every(close);
-            form.Ayarlar1.OnClick(form.Ayarlar1);
-            Assert.Same(form.TabSheetAyarlar, shown);
-
-            Every(close);
-            form.TrayIcon1.OnDblClick(form.TrayIcon1);
-            Assert.Same(form.TabSheetIslem, shown);
+            TTabSheet active = null;
+            bool ayarlarOnScreen = false, islemOnScreen = false;
+            // Each opening notes what is on screen while the modal window shows, then closes it.
+            Action<TMenuItem, TTabSheet> open = (AItem, APage) =>
+            {
+                Every(() =>
+                {
+                    if (!form.Showing) return false;
+                    active = form.PageControl1.ActivePage;
+                    ayarlarOnScreen = form.TabSheetAyarlar.Control.Visible;
+                    islemOnScreen = form.TabSheetIslem.Control.Visible;
+                    form.Close();
+                    return true;
+                });
+                AItem.OnClick(AItem);
+                Assert.Same(APage, active);
+                Assert.Equal(APage == form.TabSheetAyarlar, ayarlarOnScreen);
+                Assert.Equal(APage == form.TabSheetIslem, islemOnScreen);
+            };
+            open(form.Ayarlar1, form.TabSheetAyarlar);
+            open(form.lemler2, form.TabSheetIslem);
+            open(form.Ayarlar1, form.TabSheetAyarlar);
             Assert.False(form.Showing);
             form.Free();
         }

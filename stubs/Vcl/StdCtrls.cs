@@ -239,9 +239,13 @@ namespace Borland.Vcl
         public TTabSheet ActivePage
         {
             get { return FPages.Find(page => page.Control == Tabs.SelectedTab); }
-            set { Tabs.SelectedTab = (WinForms.TabPage)value.Control; }
+            set { Tabs.SelectedTab = (WinForms.TabPage)value.Control; ShowSelected(); }
         }
 
-        public int ActivePageIndex { get { return Tabs.SelectedIndex; } set { Tabs.SelectedIndex = value; } }
+        public int ActivePageIndex { get { return Tabs.SelectedIndex; } set { Tabs.SelectedIndex = value; ShowSelected(); } }
+
+        // Under Mono a tab selected while the form is hidden is not the page shown, so the pages are set
+        // here, through Control, since TabPage.Visible ignores what it is set to.
+        private void ShowSelected() { foreach (WinForms.Control page in Tabs.TabPages) page.Visible = page == Tabs.SelectedTab; }
     }
 }
