@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
+using Borland.Vcl;
 using Borland.Vcl.SqlServer;
 using Xunit;
 using WinForms = System.Windows.Forms;
@@ -183,6 +184,18 @@ namespace PelvaLor.Tests
             FKatalog.Update("PELVALOR", FKatalog.Execute("select * from PELVALOR", null).RowIds[0], new Dictionary<string, object> { { "WTRANSPROC", 1 } });
             frmMain.TimerGonderAlTimer(frmMain.TimerGonderAl);
             Assert.Equal(17, Kuyruk(id)["WSMQSTATU"]);
+
+            // Passes that are no tick (a click, an MSJ notice) can outnumber the cycle's ticks: the
+            // next tick still ends it, and the pass after that starts a new one.
+            frmMain.BitBtn2Click(frmMain.BitBtn2);
+            frmMain.BitBtn2Click(frmMain.BitBtn2);
+            frmMain.TimerGonderAlTimer(frmMain.TimerGonderAl);
+            Assert.Equal(0, Proc());
+            Assert.Equal(0, frmMain.ProgressBar1.Position);
+            Assert.Equal(TColor.clBtnFace, frmMain.Panel6.Color);
+            frmMain.BitBtn2Click(frmMain.BitBtn2);
+            Assert.Equal(1, Proc());
+            Assert.Equal(TColor.clYellow, frmMain.Panel6.Color);
         }
 
         // Sends a datagram to frmMain's UDP port and lets the message loop run for a while.

@@ -160,9 +160,9 @@ namespace formMain
 			}
 			
 			ProgressBar1.Max = beklet;
-			// At the end of a cycle the busy state is cleared and WTRANSPROC is written back to 0,
-			// so the next read below sees 0.
-			if (UygulamaIslemdeCount == beklet)
+			// At the end of a cycle (its passes have reached beklet, clicks and notices included) the
+			// busy state is cleared and WTRANSPROC is written back to 0, so the next read below sees 0.
+			if (UygulamaIslemdeCount >= beklet)
 			{
 				UygulamaIslemde = false;
 				UygulamaIslemdeCount = 0;
