@@ -12,29 +12,25 @@ namespace Borland.Delphi
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class TUnitNameAttribute : Attribute
     {
-        public readonly string UnitName;
-        public TUnitNameAttribute(string AUnitName) { UnitName = AUnitName; }
+        public TUnitNameAttribute(string AUnitName) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class TMethodAttribute : Attribute
     {
-        public readonly uint Kind;
-        public TMethodAttribute(uint AKind) { Kind = AKind; }
+        public TMethodAttribute(uint AKind) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class TAliasTypeAttribute : Attribute
     {
-        public readonly Type AliasType;
-        public TAliasTypeAttribute(Type AType) { AliasType = AType; }
+        public TAliasTypeAttribute(Type AType) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class TIdentifierAttribute : Attribute
     {
-        public readonly string Identifier;
-        public TIdentifierAttribute(string AIdentifier) { Identifier = AIdentifier; }
+        public TIdentifierAttribute(string AIdentifier) { }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -25,12 +25,9 @@ namespace IdComponent
 
 namespace IdSocketHandle
 {
-    /// <summary>The socket a datagram came in on, with the sender's address.</summary>
+    /// <summary>The socket a datagram came in on; the program does not read it.</summary>
     public class TIdSocketHandle
     {
-        public string PeerIP = "";
-        public int PeerPort;
-        public int Port;
     }
 }
 
@@ -89,7 +86,6 @@ namespace IdUDPServer
 
         private void Listen(UdpClient ASocket, SynchronizationContext AContext)
         {
-            int port = ((IPEndPoint)ASocket.Client.LocalEndPoint).Port;
             while (true)
             {
                 IPEndPoint peer = new IPEndPoint(IPAddress.Any, 0);
@@ -97,7 +93,7 @@ namespace IdUDPServer
                 try { data = ASocket.Receive(ref peer); }
                 catch (SocketException) { return; }
                 catch (ObjectDisposedException) { return; }
-                IdSocketHandle.TIdSocketHandle binding = new IdSocketHandle.TIdSocketHandle { PeerIP = peer.Address.ToString(), PeerPort = peer.Port, Port = port };
+                IdSocketHandle.TIdSocketHandle binding = new IdSocketHandle.TIdSocketHandle();
                 if (AContext != null) AContext.Post(state => Raise(data, binding), null);
                 else Raise(data, binding);
             }

@@ -14,7 +14,7 @@ namespace Borland.Vcl
     {
     }
 
-    public partial class TComponent : System.ComponentModel.Component
+    public class TComponent : System.ComponentModel.Component
     {
         /// <summary>The metaclass of TComponent: creates an instance of its class with an owner.</summary>
         public class MetaTComponent : MetaClass
@@ -37,8 +37,6 @@ namespace Borland.Vcl
             FOwner = AOwner as TComponent;
             if (FOwner != null) FOwner.FComponents.Add(this);
         }
-
-        public TComponent Owner { get { return FOwner; } }
 
         public TComponent FindComponent(string AName)
         {
@@ -84,7 +82,6 @@ namespace Borland.Vcl
     {
         public abstract int Count { get; }
         public abstract string get_Strings(int AIndex);
-        public abstract void set_Strings(int AIndex, string AValue);
         public abstract int Add(string S);
         public abstract void Clear();
 
@@ -125,7 +122,6 @@ namespace Borland.Vcl
         private readonly List<string> FItems = new List<string>();
         public override int Count { get { return FItems.Count; } }
         public override string get_Strings(int AIndex) { return FItems[AIndex]; }
-        public override void set_Strings(int AIndex, string AValue) { FItems[AIndex] = AValue; }
         public override int Add(string S) { FItems.Add(S); return FItems.Count - 1; }
         public override void Clear() { FItems.Clear(); }
 

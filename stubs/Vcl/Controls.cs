@@ -48,7 +48,6 @@ namespace Borland.Vcl
         public virtual bool Visible { get { return FVisible; } set { FVisible = value; Control.Visible = value; } }
         public bool Enabled { get { return FEnabled; } set { FEnabled = value; Control.Enabled = value; } }
         public string Hint { get; set; }
-        public int TabOrder { get { return Control.TabIndex; } set { Control.TabIndex = value; } }
         public virtual string Text { get { return Control.Text; } set { Control.Text = value; } }
         public string Caption { get { return Text; } set { Text = value; } }
         public TNotifyEvent OnClick { get { return FOnClick; } set { FOnClick = value; } }

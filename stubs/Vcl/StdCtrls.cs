@@ -41,7 +41,6 @@ namespace Borland.Vcl
 
         public override int Count { get { return Lines.Length; } }
         public override string get_Strings(int AIndex) { return Lines[AIndex]; }
-        public override void set_Strings(int AIndex, string AValue) { string[] lines = Lines; lines[AIndex] = AValue; Lines = lines; }
         public override void Clear() { FBox.Clear(); }
 
         public override int Add(string S)

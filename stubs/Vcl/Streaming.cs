@@ -13,15 +13,6 @@ using System.Text;
 
 namespace Borland.Vcl
 {
-    public partial class TComponent
-    {
-        /// <summary>Reads the view of the instance's class into it, as Classes.ReadComponentRes; no OnCreate.</summary>
-        public static TComponent ReadComponentRes(TComponent Instance)
-        {
-            return Units.Classes.ReadComponentRes(Instance.GetType().Name, Instance);
-        }
-    }
-
     internal sealed class TReader
     {
         /// <summary>The forms and data modules alive, searched by Name for `Module.Component` references.</summary>
