@@ -1,8 +1,8 @@
 // Stand-in for Microsoft SQL Server: the T-SQL that the program sends, read and run:
 // IF [NOT] EXISTS (select) statement, CREATE TABLE, ALTER TABLE ADD / ALTER COLUMN /
 // ADD CONSTRAINT / DROP CONSTRAINT, DROP TABLE, and SELECT items FROM table (a user table,
-// sysobjects or syscolumns) [WHERE ...] [ORDER BY ...], with :NAME parameters, count(*),
-// getdate() and object_id().
+// sysobjects or syscolumns) [WHERE ...] [ORDER BY ...], with :NAME parameters, getdate()
+// and object_id().
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -85,7 +85,7 @@ namespace Borland.Vcl.SqlServer
 			}
 		}
 
-		sealed class Item { public char Kind; public string Name, Alias; public object Value; } // * all, c column, v value, n count(*), d getdate()
+		sealed class Item { public char Kind; public string Name, Alias; public object Value; } // * all, c column, v value, d getdate()
 
 		SqlResult Select(List<Item> items, string from, List<string> refs, Test where, List<KeyValuePair<string, bool>> order)
 		{
@@ -103,12 +103,9 @@ namespace Borland.Vcl.SqlServer
 					}
 					return 0;
 				})).ToList();
-			bool count = items.Exists(it => it.Kind == 'n');
 			var res = new SqlResult();
 			foreach (var it in items)
 			{
-				if (count && (it.Kind == '*' || it.Kind == 'c'))
-					throw Error("Column '" + (it.Name ?? "*") + "' is invalid in the select list because it is not contained in either an aggregate function or the GROUP BY clause.");
 				if (it.Kind == '*') res.Columns.AddRange(s.Columns);
 				else if (it.Kind == 'c')
 				{
@@ -118,17 +115,17 @@ namespace Borland.Vcl.SqlServer
 				else res.Columns.Add(new SqlColumn
 				{
 					Name = it.Alias ?? "",
-					DataType = it.Kind == 'd' ? typeof(DateTime) : it.Kind == 'n' || it.Value == null ? typeof(int) : it.Value.GetType(),
+					DataType = it.Kind == 'd' ? typeof(DateTime) : it.Value == null ? typeof(int) : it.Value.GetType(),
 					Size = it.Value is string ? ((string)it.Value).Length : 0
 				});
 			}
 			DateTime now = DateTime.Now;
-			foreach (int i in count ? new List<int> { 0 } : picked)
+			foreach (int i in picked)
 			{
 				var row = new List<object>();
 				foreach (var it in items)
 					if (it.Kind == '*') row.AddRange(s.Rows[i]);
-					else row.Add(it.Kind == 'c' ? s.Rows[i][s.Index(it.Name)] : it.Kind == 'n' ? picked.Count : it.Kind == 'd' ? now : it.Value);
+					else row.Add(it.Kind == 'c' ? s.Rows[i][s.Index(it.Name)] : it.Kind == 'd' ? now : it.Value);
 				res.Rows.Add(row.ToArray());
 			}
 			if (s.Table != null && items.TrueForAll(it => it.Kind == '*' || it.Kind == 'c' && it.Alias == null))
@@ -332,7 +329,6 @@ namespace Borland.Vcl.SqlServer
 				{
 					var it = new Item();
 					if (Accept("*")) it.Kind = '*';
-					else if (IsCall("count")) { pos += 2; Expect("*"); Expect(")"); it.Kind = 'n'; }
 					else if (IsCall("getdate")) { pos += 2; Expect(")"); it.Kind = 'd'; }
 					else if (Cur.Kind == 'i' && !Is("null")) { it.Kind = 'c'; it.Name = Name(); refs.Add(it.Name); }
 					else { it.Kind = 'v'; it.Value = Literal(); }
