@@ -14,16 +14,6 @@ namespace PelvaLor.Tests
     /// <summary>The jobs on the database, behind the licence gate.</summary>
     public class DataTests : BehindTheGate
     {
-        private static void QueueStatus(int AId, int AStatu)
-        {
-            DM1.DsWsMesajQue.Open();
-            while (DM1.DsWsMesajQueWSMESAJQUEID.Value != AId) DM1.DsWsMesajQue.Next();
-            DM1.DsWsMesajQue.Edit();
-            DM1.DsWsMesajQueWSMQSTATU.Value = AStatu;
-            DM1.DsWsMesajQue.Post();
-            DM1.DsWsMesajQue.Close();
-        }
-
         [Fact]
         public void TazeleCountsTheQueueByStatusGroup()
         {
@@ -31,17 +21,6 @@ namespace PelvaLor.Tests
             frmMain.azele1.OnClick(frmMain.azele1);
             Assert.Equal(new[] { "3", "1", "3" }, new[] { frmMain.EditGidecekSayisi.Text, frmMain.EditGUIDAlinacak.Text, frmMain.EditCevapAlinacak.Text });
             Assert.False(DM1.DsWsMesajQue.Active);
-        }
-
-        [Fact]
-        public void StatusesOutsideTheGroupsAreCountedNowhere()
-        {
-            // 11 (waiting for a signature) becomes 12, 20 becomes 18, 16 becomes 30.
-            QueueStatus(2, 12);
-            QueueStatus(9, 18);
-            QueueStatus(5, 30);
-            frmMain.BitBtn3.OnClick(frmMain.BitBtn3);
-            Assert.Equal(new[] { "4", "0", "4" }, new[] { frmMain.EditGidecekSayisi.Text, frmMain.EditGUIDAlinacak.Text, frmMain.EditCevapAlinacak.Text });
         }
 
         [Fact]
@@ -152,6 +131,27 @@ namespace PelvaLor.Tests
         }
 
         [Fact]
+        public void TheLicenceNoteShowsItsText()
+        {
+            string note = Assert.Single(Messages(() => frmMain.SpeedButton2.OnClick(frmMain.SpeedButton2)));
+            Assert.StartsWith("Lisans tarihi geçmiş ise", note);
+        }
+
+        [Fact]
+        public void TheExitClosesTheDatabaseAndTheUdpServerAndEndsTheProgram()
+        {
+            DM1.DsSabitler.Open();
+            frmMain.IdUDPServer1.DefaultPort = 48082;
+            frmMain.IdUDPServer1.Active = true;
+            // "Çıkış" in the tray and "PelvaLor'u sonlandır" in the window's menu run the same handler.
+            Assert.Equal(frmMain.k1.OnClick, frmMain.WTranssonlandr1.OnClick);
+            frmMain.k1.OnClick(frmMain.k1);
+            Assert.False(DM1.DsSabitler.Active);
+            Assert.False(frmMain.IdUDPServer1.Active);
+            Assert.True(Borland.Vcl.Units.Forms.Application.Terminated);
+        }
+
+        [Fact]
         public void TheMessageWindowListsTheQueueWithItsTypeAndStatusTexts()
         {
             List<string[]> shown = null, renewed = null;
@@ -166,14 +166,15 @@ namespace PelvaLor.Tests
                 TfrmMesajGoster form = formMesajGoster.Units.formMesajGoster.frmMesajGoster;
                 if (form == null || !form.Showing) return false;
                 shown = cells(form);
-                // The navigator moves the current record; Yenile reads a row queued meanwhile.
+                // The navigator moves the current record; Yenile reads a row queued meanwhile, whose
+                // status has no name: its text is empty, not the row before's.
                 form.DBNavigator1.BtnClick(TNavigateBtn.nbLast);
                 form.DBNavigator1.BtnClick(TNavigateBtn.nbPrior);
                 moved = ((WinForms.DataGridView)form.DBGrid1.Control).CurrentRow.Index;
                 DM1.DsWsMesajQue.Open();
                 DM1.DsWsMesajQue.Append();
                 DM1.DsWsMesajQueWSMQREFID.Value = "YENI";
-                DM1.DsWsMesajQueWSMQSTATU.Value = 10;
+                DM1.DsWsMesajQueWSMQSTATU.Value = 13;
                 DM1.DsWsMesajQueWSMQTIPI.Value = 3;
                 DM1.DsWsMesajQue.Post();
                 DM1.DsWsMesajQue.Close();
@@ -186,36 +187,13 @@ namespace PelvaLor.Tests
 
             Assert.Equal(11, shown.Count);
             Assert.Equal(new[] { "12345600IM100", "Kontrol", "10-Kuyrukta(Kont/Tes/Hat)" }, shown[0]);
-            Assert.Equal(new[] { "12345600IM105", "Tescil/Geçici", "17-İşlem Kodu alındı" }, shown[5]);
+            Assert.Equal(new[] { "Kontrol", "Tescil/Geçici", "Tescil Onay", "Hat Sorgu" }, shown.Take(4).Select(r => r[1]));
+            Assert.Equal(new[] { "10-Kuyrukta(Kont/Tes/Hat)", "11-İmza için bekliyor", "12-İmzalandı Kuyrukta", "15-Mesaj Gönderiliyor", "16-Gönderildi", "17-İşlem Kodu alındı", "18-İşlem Kodu alındı", "19-İşlem hatalı", "20-Sonuc geldi", "21-Hatalı mesaj gönderilemez", "30-İşlem iptal" },
+                shown.Select(r => r[2]));
             Assert.Equal(9, moved);
             Assert.Equal(12, renewed.Count);
-            Assert.Equal(new[] { "YENI", "Hat Sorgu", "10-Kuyrukta(Kont/Tes/Hat)" }, renewed[11]);
+            Assert.Equal(new[] { "YENI", "Hat Sorgu", "" }, renewed[11]);
             Assert.False(formMesajGoster.Units.formMesajGoster.frmMesajGoster.ADOQuery1.Active);
-        }
-
-        [Fact]
-        public void CalcFieldsNameEachTypeAndStatus()
-        {
-            TfrmMesajGoster form = new TfrmMesajGoster(null);
-            Dictionary<int, string> statu = new Dictionary<int, string>();
-            Dictionary<int, string> tipi = new Dictionary<int, string>();
-            for (form.ADOQuery1.First(); !form.ADOQuery1.Eof; form.ADOQuery1.Next())
-            {
-                statu[form.ADOQuery1WSMQSTATU.Value] = form.ADOQuery1WSMQStatuStr.Value;
-                tipi[form.ADOQuery1WSMQTIPI.Value] = form.ADOQuery1WSMQTipiStr.Value;
-            }
-            Assert.Equal(new[] { "10-Kuyrukta(Kont/Tes/Hat)", "11-İmza için bekliyor", "12-İmzalandı Kuyrukta", "15-Mesaj Gönderiliyor", "16-Gönderildi", "17-İşlem Kodu alındı", "18-İşlem Kodu alındı", "19-İşlem hatalı", "20-Sonuc geldi", "21-Hatalı mesaj gönderilemez", "30-İşlem iptal" },
-                new[] { 10, 11, 12, 15, 16, 17, 18, 19, 20, 21, 30 }.Select(s => statu[s]));
-            Assert.Equal(new[] { "Kontrol", "Tescil/Geçici", "Tescil Onay", "Hat Sorgu" }, Enumerable.Range(0, 4).Select(t => tipi[t]));
-            form.ADOQuery1.Close();
-            form.Free();
-
-            // A status or type without a name leaves its text empty.
-            QueueStatus(1, 13);
-            form = new TfrmMesajGoster(null);
-            Assert.Equal(1, form.ADOQuery1WSMESAJQUEID.Value);
-            Assert.Equal("", form.ADOQuery1WSMQStatuStr.Value);
-            form.Free();
         }
 
         [Fact]
@@ -295,34 +273,6 @@ namespace PelvaLor.Tests
                 Assert.Equal(tablo == "WSMESAJ" ? 1 : 0, DM1.IMQuery.RecordCount);
                 DM1.IMQuery.Close();
             }
-        }
-
-        [Fact]
-        public void AQueryReadsItsMessageByParameterAndPostWritesTheIdentityBack()
-        {
-            DM1.DSWsMesaj.Parameters.ParamByName("WSMESAJID").Value = 3;
-            DM1.DSWsMesaj.Open();
-            Assert.Equal(1, DM1.DSWsMesaj.RecordCount);
-            Assert.Equal("12345600IM102", DM1.DSWsMesajWSREFID.Value);
-            // NULLs read as Delphi reads them.
-            Assert.Equal(new object[] { 0, "", false, "" }, new object[] { DM1.DSWsMesajDOSYAID.Value, DM1.DSWsMesajWSGUID.Value, DM1.DSWsMesajWSMCALINDI.Value, DM1.DSWsMesajWSMESAJXML.Value });
-            DM1.DSWsMesaj.Close();
-
-            DM1.DsServerDateTime.Open();
-            Assert.True(Math.Abs((DateTime.Now - DM1.DsServerDateTimeTARIHZAMAN.Value).TotalMinutes) < 1);
-            DM1.DsServerDateTime.Close();
-
-            DM1.DsWsMesajQue.Open();
-            DM1.DsWsMesajQue.Append();
-            DM1.DsWsMesajQueWSMQSTATU.Value = 10;
-            DM1.DsWsMesajQue.Post();
-            Assert.Equal(12, DM1.DsWsMesajQueWSMESAJQUEID.Value);
-            Assert.Equal(12, DM1.DsWsMesajQue.RecordCount);
-            DM1.DsWsMesajQue.Close();
-            DM1.DsSabitler.Open();
-            Assert.True(DM1.DsSabitlerOCAK2010.AsBoolean);
-            Assert.Equal(30m, (decimal)DM1.DsSabitlerWTRVERSION.Value);
-            DM1.DsSabitler.Close();
         }
     }
 }

@@ -12,7 +12,7 @@ using WinForms = System.Windows.Forms;
 
 namespace PelvaLor.Tests
 {
-    /// <summary>The customs stand-in, started on the loopback port that tests/App.config names.</summary>
+    /// <summary>The customs stand-in, started on the loopback port that tests/xunit.console.exe.config names.</summary>
     public sealed class GumrukServisi : IDisposable
     {
         private Process FServis;

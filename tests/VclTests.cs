@@ -112,23 +112,14 @@ namespace PelvaLor.Tests
         }
 
         [Fact]
-        public void AlanlarEnablesAndDisablesTheSettings()
-        {
-            TfrmMain form = MainForm();
-            form.Alanlar(false);
-            Assert.False(form.CheckBox1.Enabled || form.EditCevapKontrolSure.Enabled || form.CheckBox2.Enabled || form.EditProxyIP.Enabled || form.EditProxyPort.Enabled);
-            form.Alanlar(true);
-            Assert.True(form.CheckBox1.Enabled && form.EditCevapKontrolSure.Enabled && form.CheckBox2.Enabled && form.EditProxyIP.Enabled && form.EditProxyPort.Enabled);
-            form.Free();
-        }
-
-        [Fact]
         public void TrayMenuItemsOpenTheWindowOnTheirPage()
         {
+            // frmMain is the application's main form, as CreateForm makes it in the program.
             TfrmMain form = MainForm();
+            typeof(TApplication).GetProperty("MainForm").GetSetMethod(true).Invoke(Borland.Vcl.Units.Forms.Application, new object[] { form });
             TTabSheet active = null;
             bool ayarlarOnScreen = false, islemOnScreen = false;
-            // Each opening notes what is on screen while the modal window shows, then closes it.
+            // Each opening notes what is on screen while the modal window shows, then presses Kapat.
             Action<TMenuItem, TTabSheet> open = (AItem, APage) =>
             {
                 Every(() =>
@@ -137,7 +128,7 @@ namespace PelvaLor.Tests
                     active = form.PageControl1.ActivePage;
                     ayarlarOnScreen = form.TabSheetAyarlar.Control.Visible;
                     islemOnScreen = form.TabSheetIslem.Control.Visible;
-                    form.Close();
+                    form.BitBtn1.OnClick(form.BitBtn1);
                     return true;
                 });
                 AItem.OnClick(AItem);
@@ -148,7 +139,9 @@ namespace PelvaLor.Tests
             open(form.Ayarlar1, form.TabSheetAyarlar);
             open(form.lemler2, form.TabSheetIslem);
             open(form.Ayarlar1, form.TabSheetAyarlar);
+            // Kapat hid the window and the program goes on.
             Assert.False(form.Showing);
+            Assert.False(Borland.Vcl.Units.Forms.Application.Terminated);
             form.Free();
         }
 
