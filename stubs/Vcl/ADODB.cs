@@ -20,7 +20,6 @@ namespace Borland.Vcl
 
         public TADOConnection(System.ComponentModel.Component AOwner) : base(AOwner) { }
 
-
         /// <summary>Opens the catalog; a server or database that cannot be reached raises.</summary>
         public void Open()
         {
