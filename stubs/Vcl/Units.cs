@@ -1,137 +1,61 @@
-// Stand-in for the VCL and Indy unit classes (Borland.Vcl.Units.*, Id*.Units.*): each runs the
-// units it uses when it initialises, as the compiler's unit classes do. Members of a unit live in
-// the stand-in file of that unit (SysUtils and DateUtils below).
+// Stand-in for the VCL and Indy unit classes (Borland.Vcl.Units.*, Id*.Units.*) that the program's
+// units initialise. None has anything to initialise, so each is an empty class. Members of a unit
+// live in the stand-in file of that unit (SysUtils and DateUtils below).
 using System;
 using System.Globalization;
 using System.IO;
-using System.Runtime.CompilerServices;
 
 namespace Borland.Vcl.Units
 {
-    public sealed partial class ADODB
-    {
-        static ADODB() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class ADODB { }
 
-    public sealed partial class Buttons
-    {
-        static Buttons() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Buttons { }
 
-    public sealed partial class Classes
-    {
-        static Classes() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Classes { }
 
-    public sealed partial class ComCtrls
-    {
-        static ComCtrls() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class ComCtrls { }
 
-    public sealed partial class Controls
-    {
-        static Controls() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Controls { }
 
-    public sealed partial class DBCtrls
-    {
-        static DBCtrls() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class DBCtrls { }
 
-    public sealed partial class DBGrids
-    {
-        static DBGrids() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class DBGrids { }
 
-    public sealed partial class DBTables
-    {
-        static DBTables() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class DBTables { }
 
-    public sealed partial class DateUtils
-    {
-        static DateUtils() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class DateUtils { }
 
-    public sealed partial class Db
-    {
-        static Db() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Db { }
 
-    public sealed partial class Dialogs
-    {
-        static Dialogs() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Dialogs { }
 
-    public sealed partial class ExtCtrls
-    {
-        static ExtCtrls() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class ExtCtrls { }
 
-    public sealed partial class Forms
-    {
-        static Forms() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Forms { }
 
-    public sealed partial class Graphics
-    {
-        static Graphics() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Graphics { }
 
-    public sealed partial class Grids
-    {
-        static Grids() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Grids { }
 
-    public sealed partial class ImgList
-    {
-        static ImgList() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class ImgList { }
 
-    public sealed partial class Mask
-    {
-        static Mask() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Mask { }
 
-    public sealed partial class Menus
-    {
-        static Menus() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Menus { }
 
-    public sealed partial class Messages
-    {
-        static Messages() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Messages { }
 
-    public sealed partial class StdCtrls
-    {
-        static StdCtrls() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class StdCtrls { }
 
-    public sealed partial class SysUtils
-    {
-        static SysUtils() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class SysUtils { }
 
-    public sealed partial class Variants
-    {
-        static Variants() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Variants { }
 
-    public sealed partial class Types
-    {
-        static Types() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class Types { }
 
-    public sealed partial class XmlDoc
-    {
-        static XmlDoc() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class XmlDoc { }
 
-    public sealed partial class XmlIntf
-    {
-        static XmlIntf() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed partial class XmlIntf { }
 
     public sealed partial class SysUtils
     {
@@ -163,80 +87,50 @@ namespace Borland.Vcl.Units
 
 namespace IdBaseComponent.Units
 {
-    public sealed class IdBaseComponent
-    {
-        static IdBaseComponent() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdBaseComponent { }
 }
 
 namespace IdComponent.Units
 {
-    public sealed class IdComponent
-    {
-        static IdComponent() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdComponent { }
 }
 
 namespace IdUDPBase.Units
 {
-    public sealed class IdUDPBase
-    {
-        static IdUDPBase() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdUDPBase { }
 }
 
 namespace IdUDPServer.Units
 {
-    public sealed class IdUDPServer
-    {
-        static IdUDPServer() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdUDPServer { }
 }
 
 namespace IdUDPClient.Units
 {
-    public sealed class IdUDPClient
-    {
-        static IdUDPClient() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdUDPClient { }
 }
 
 namespace IdSocketHandle.Units
 {
-    public sealed class IdSocketHandle
-    {
-        static IdSocketHandle() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdSocketHandle { }
 }
 
 namespace IdCustomTCPServer.Units
 {
-    public sealed class IdCustomTCPServer
-    {
-        static IdCustomTCPServer() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdCustomTCPServer { }
 }
 
 namespace IdTCPServer.Units
 {
-    public sealed class IdTCPServer
-    {
-        static IdTCPServer() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdTCPServer { }
 }
 
 namespace IdTCPConnection.Units
 {
-    public sealed class IdTCPConnection
-    {
-        static IdTCPConnection() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdTCPConnection { }
 }
 
 namespace IdSimpleServer.Units
 {
-    public sealed class IdSimpleServer
-    {
-        static IdSimpleServer() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
-    }
+    public sealed class IdSimpleServer { }
 }

@@ -12,7 +12,6 @@ namespace Borland.Vcl.Units
 
         static XmlDom()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(XmlConst).TypeHandle);
             DOMVendors = new TDOMVendorList();
         }
@@ -25,7 +24,6 @@ namespace Borland.Vcl.Units
 
         static ClrXmlDom()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(XmlDom).TypeHandle);
             CLRDOMVendor = new TCLRDOMImplementationFactory();
             XmlDom.DOMVendors.Add(CLRDOMVendor);
