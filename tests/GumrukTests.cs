@@ -196,6 +196,14 @@ namespace PelvaLor.Tests
             frmMain.BitBtn2Click(frmMain.BitBtn2);
             Assert.Equal(1, Proc());
             Assert.Equal(TColor.clYellow, frmMain.Panel6.Color);
+
+            // An interval that is no whole number above 0 counts as none: five ticks a cycle.
+            foreach (string sure in new[] { "0", "-5", "abc" })
+            {
+                frmMain.EditCevapKontrolSure.Text = sure;
+                frmMain.TimerGonderAlTimer(frmMain.TimerGonderAl);
+                Assert.Equal(5, frmMain.ProgressBar1.Max);
+            }
         }
 
         // Sends a datagram to frmMain's UDP port and lets the message loop run for a while.

@@ -127,47 +127,47 @@ namespace formMain{
                                         switch(DataModule1.Units.DataModule1.DM1.DsWsMesajQueWSMQTIPI.Value)
                                         {
                                           case 0 : 
-                                                   gumruk6.Gumruk_Biztalk_EImzaTescil_TestKontrol_TestKontrolTalepPort KontrolPort = new gumruk6.Gumruk_Biztalk_EImzaTescil_TestKontrol_TestKontrolTalepPort();
-                                                   this.ServisHazirla(KontrolPort);
-                                                   gumruk6.TGelen KontrolGelen = new gumruk6.TGelen();
-                                                   KontrolGelen.RefID = RefID;
-                                                   KontrolGelen.KullaniciAdi = Kullanici;
-                                                   KontrolGelen.Sifre = Sifre;
-                                                   KontrolGelen.BeyannameBilgi = (gumruk6.BeyannameBilgi) XmlOku(typeof(gumruk6.BeyannameBilgi), Giden);
-                                                   Cevap = KontrolPort.Kontrol(KontrolGelen);
-                                                   TObjectHelper.Free(KontrolPort);
+                                                   gumruk6.Gumruk_Biztalk_EImzaTescil_TestKontrol_TestKontrolTalepPort KontrolPort = new gumruk6.Gumruk_Biztalk_EImzaTescil_TestKontrol_TestKontrolTalepPort(); try {
+                                                     this.ServisHazirla(KontrolPort);
+                                                     gumruk6.TGelen KontrolGelen = new gumruk6.TGelen();
+                                                     KontrolGelen.RefID = RefID;
+                                                     KontrolGelen.KullaniciAdi = Kullanici;
+                                                     KontrolGelen.Sifre = Sifre;
+                                                     KontrolGelen.BeyannameBilgi = (gumruk6.BeyannameBilgi) XmlOku(typeof(gumruk6.BeyannameBilgi), Giden);
+                                                     Cevap = KontrolPort.Kontrol(KontrolGelen);
+                                                   } finally {TObjectHelper.Free(KontrolPort);}
                                                    break;
                                           case 1 : 
-                                                   gumruk3.Gumruk_Biztalk_EImzaTescil_TestGeciciTescil_TestGeciciTescilTalepPort GeciciPort = new gumruk3.Gumruk_Biztalk_EImzaTescil_TestGeciciTescil_TestGeciciTescilTalepPort();
-                                                   this.ServisHazirla(GeciciPort);
-                                                   Giden = DataModule1.Units.DataModule1.DM1.DSWsMesajWSIMZALANMISXML.AsString;
-                                                   System.Xml.XmlDocument ImzaliXml = new System.Xml.XmlDocument();
-                                                   ImzaliXml.LoadXml(Giden);
-                                                   Cevap = ImzaliXml.DocumentElement;
-                                                   GeciciPort.Tescil(ref Cevap);
-                                                   TObjectHelper.Free(GeciciPort);
+                                                   gumruk3.Gumruk_Biztalk_EImzaTescil_TestGeciciTescil_TestGeciciTescilTalepPort GeciciPort = new gumruk3.Gumruk_Biztalk_EImzaTescil_TestGeciciTescil_TestGeciciTescilTalepPort(); try {
+                                                     this.ServisHazirla(GeciciPort);
+                                                     Giden = DataModule1.Units.DataModule1.DM1.DSWsMesajWSIMZALANMISXML.AsString;
+                                                     System.Xml.XmlDocument ImzaliXml = new System.Xml.XmlDocument();
+                                                     ImzaliXml.LoadXml(Giden);
+                                                     Cevap = ImzaliXml.DocumentElement;
+                                                     GeciciPort.Tescil(ref Cevap);
+                                                   } finally {TObjectHelper.Free(GeciciPort);}
                                                    break;
                                           case 2 : 
-                                                   gumruk4.Gumruk_Biztalk_EImzaTescil_TestTescil_TestTescilTalepPort TescilPort = new gumruk4.Gumruk_Biztalk_EImzaTescil_TestTescil_TestTescilTalepPort();
-                                                   this.ServisHazirla(TescilPort);
-                                                   gumruk4.TGelen TescilGelen = new gumruk4.TGelen();
-                                                   TescilGelen.RefID = RefID;
-                                                   TescilGelen.KullaniciAdi = Kullanici;
-                                                   TescilGelen.Sifre = Sifre;
-                                                   TescilGelen.registerBilgi = (gumruk4.registerBilgi) XmlOku(typeof(gumruk4.registerBilgi), Giden);
-                                                   Cevap = TescilPort.Tescil(TescilGelen);
-                                                   TObjectHelper.Free(TescilPort);
+                                                   gumruk4.Gumruk_Biztalk_EImzaTescil_TestTescil_TestTescilTalepPort TescilPort = new gumruk4.Gumruk_Biztalk_EImzaTescil_TestTescil_TestTescilTalepPort(); try {
+                                                     this.ServisHazirla(TescilPort);
+                                                     gumruk4.TGelen TescilGelen = new gumruk4.TGelen();
+                                                     TescilGelen.RefID = RefID;
+                                                     TescilGelen.KullaniciAdi = Kullanici;
+                                                     TescilGelen.Sifre = Sifre;
+                                                     TescilGelen.registerBilgi = (gumruk4.registerBilgi) XmlOku(typeof(gumruk4.registerBilgi), Giden);
+                                                     Cevap = TescilPort.Tescil(TescilGelen);
+                                                   } finally {TObjectHelper.Free(TescilPort);}
                                                    break;
                                           case 3 : 
-                                                   gumruk5.Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort HatPort = new gumruk5.Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort();
-                                                   this.ServisHazirla(HatPort);
-                                                   gumruk5.TGelen HatGelen = new gumruk5.TGelen();
-                                                   HatGelen.RefID = RefID;
-                                                   HatGelen.KullaniciAdi = Kullanici;
-                                                   HatGelen.Sifre = Sifre;
-                                                   HatGelen.hatBilgi = (gumruk5.hatBilgi) XmlOku(typeof(gumruk5.hatBilgi), Giden);
-                                                   Cevap = HatPort.HatBildir(HatGelen);
-                                                   TObjectHelper.Free(HatPort);
+                                                   gumruk5.Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort HatPort = new gumruk5.Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort(); try {
+                                                     this.ServisHazirla(HatPort);
+                                                     gumruk5.TGelen HatGelen = new gumruk5.TGelen();
+                                                     HatGelen.RefID = RefID;
+                                                     HatGelen.KullaniciAdi = Kullanici;
+                                                     HatGelen.Sifre = Sifre;
+                                                     HatGelen.hatBilgi = (gumruk5.hatBilgi) XmlOku(typeof(gumruk5.hatBilgi), Giden);
+                                                     Cevap = HatPort.HatBildir(HatGelen);
+                                                   } finally {TObjectHelper.Free(HatPort);}
                                                    break;
                                         }  
                                         DataModule1.Units.DataModule1.DM1.DSWsMesaj.Edit() ;
@@ -207,9 +207,11 @@ namespace formMain{
                             case 19 : 
                                       try {
                                         gumruk2.GumrukWS SonucServisi = new gumruk2.GumrukWS();
-                                        this.ServisHazirla(SonucServisi);
-                                        System.Data.DataSet Sonuc = SonucServisi.IslemSonucGetir( GUID, Kullanici, Sifre);
-                                        TObjectHelper.Free(SonucServisi);
+                                        System.Data.DataSet Sonuc;
+                                        try {
+                                          this.ServisHazirla(SonucServisi);
+                                          Sonuc = SonucServisi.IslemSonucGetir( GUID, Kullanici, Sifre);
+                                        } finally {TObjectHelper.Free(SonucServisi);}
                                         bool SatirVar = false;
                                         if( Sonuc != null) {
                                           foreach( System.Data.DataTable Tablo in Sonuc.Tables) {
@@ -317,9 +319,12 @@ namespace formMain{
 
     public void Ayarlar1Click(object Sender) {
                       // Switches to the settings tab before the form is shown modally, so it opens
-                      // on that page.
+                      // on that page. A form already showing only switches, since ShowModal on it
+                      // raises (see lemler2Click).
                       this.PageControl1.ActivePage = this.TabSheetAyarlar;
-                      formMain.Units.formMain.frmMain.ShowModal() ;
+                      if( ! (formMain.Units.formMain.frmMain.Showing) ) {
+                        formMain.Units.formMain.frmMain.ShowModal() ;
+                      }
                      }
 
     public void k1Click(object Sender) {
@@ -395,9 +400,10 @@ namespace formMain{
                           DataModule1.Units.DataModule1.DM1.ImpexDB.Open() ;
                         } catch(Exception) {
                           Borland.Vcl.Units.Dialogs.ShowMessage( "HATA: Veritabanı bağlantısı kurulamadı! Lütfen bağlantı ayarlarınızı kontrol ediniz...");
-                          // Terminate only posts a quit, so the code below still runs after a
-                          // failed connection.
+                          // Terminate only posts a quit, so FormCreate ends here rather than go on
+                          // with a closed connection.
                           Borland.Vcl.Units.Forms.Application.Terminate() ;
+                          return;
                         }
                         this.LisansPanel.Clear() ;
                         this.LisansPanel.Lines.Append( DataModule1.Units.DataModule1.DM1.FirmaKey);
@@ -546,15 +552,18 @@ namespace formMain{
                         }
                         Borland.Delphi.TObjectHelper.Free( IPHostEntryLocal);
                         // The port is tried as 40410, then 40411, then 40412, and finally 0, each
-                        // used only if setting the previous one raised.
+                        // used only if activating the server on the previous one raised (a port in use).
                         try {
                           this.IdUDPServer1.DefaultPort = 40410;
+                          this.IdUDPServer1.Active = true;
                         } catch(Exception) {
                           try {
                             this.IdUDPServer1.DefaultPort = 40411;
+                            this.IdUDPServer1.Active = true;
                           } catch(Exception) {
                             try {
                               this.IdUDPServer1.DefaultPort = 40412;
+                              this.IdUDPServer1.Active = true;
                             } catch(Exception) {
                               this.IdUDPServer1.DefaultPort = 0;
                             }

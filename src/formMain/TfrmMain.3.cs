@@ -78,7 +78,13 @@ namespace formMain {
             }
             GumrukWS.Timeout = DataModule1.Units.DataModule1.DM1.ServiceTimeOut;
 
-            sonuc = GumrukWS.IslemSonucGetir4(GUID);
+            try {
+                sonuc = GumrukWS.IslemSonucGetir4(GUID);
+            }
+            finally {
+                // Freed whether or not the service call raised.
+                TObjectHelper.Free(GumrukWS);
+            }
             result = "";
             // Scans every table whose first column caption is "Islem" and keeps overwriting, so
             // the last row of the last such table wins; returns "" if none match.
@@ -89,8 +95,6 @@ namespace formMain {
                     }
                 }
             }
-            // Freed only on the normal path; an exception from the service call skips this.
-            TObjectHelper.Free(GumrukWS);
             Result = result;
             return Result;
         }

@@ -137,21 +137,28 @@ namespace formMain
 					}
 					
 					_WTransfer_gumruk.Timeout = DM1.ServiceTimeOut;
-					string _SonucStr = _WTransfer_gumruk.IslemdeKalmisGeciciNumaraSil(DM1.GeciciEDIKodu, DM1.GeciciSifre, DM1.GeciciTescilNo, "");
-					KonsolaYaz("GEÇİCİ TESCİL SİLİNDİ. BEYANNAME NO: " + DM1.GeciciTescilNo + " ", "SIYAH");
-					KonsolaYaz("SONUÇ: " + _SonucStr + " ", "SIYAH");
-					Borland.Delphi.TObjectHelper.Free(_WTransfer_gumruk);
+					try
+					{
+						string _SonucStr = _WTransfer_gumruk.IslemdeKalmisGeciciNumaraSil(DM1.GeciciEDIKodu, DM1.GeciciSifre, DM1.GeciciTescilNo, "");
+						KonsolaYaz("GEÇİCİ TESCİL SİLİNDİ. BEYANNAME NO: " + DM1.GeciciTescilNo + " ", "SIYAH");
+						KonsolaYaz("SONUÇ: " + _SonucStr + " ", "SIYAH");
+					}
+					finally
+					{
+						Borland.Delphi.TObjectHelper.Free(_WTransfer_gumruk);
+					}
 				}
 			}
 			
 		}
 		public void TimerGonderAlTimer(Object Sender)
 		{
-			// Default of five timer ticks per cycle when the interval box is empty. A value of 60
-			// or more gives one tick; otherwise it is 60 divided by the value, e.g. 20 gives 3 and
-			// 7 gives 8 by integer division.
+			// Default of five timer ticks per cycle when the interval box is empty or holds no
+			// whole number above 0. A value of 60 or more gives one tick; otherwise it is 60
+			// divided by the value, e.g. 20 gives 3 and 7 gives 8 by integer division.
 			int beklet = 5;
-			if (System.String.Compare(EditCevapKontrolSure.Text, "") != 0)
+			int sure;
+			if (int.TryParse(EditCevapKontrolSure.Text, out sure) && sure > 0)
 			{
 				if (System.Convert.ToInt32(EditCevapKontrolSure.Text) >= 60)
 					beklet = 1;
