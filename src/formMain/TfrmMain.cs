@@ -160,10 +160,10 @@ namespace formMain
 			int sure;
 			if (int.TryParse(EditCevapKontrolSure.Text, out sure) && sure > 0)
 			{
-				if (System.Convert.ToInt32(EditCevapKontrolSure.Text) >= 60)
+				if (sure >= 60)
 					beklet = 1;
-				if (System.Convert.ToInt32(EditCevapKontrolSure.Text) < 60)
-					beklet = 60 / System.Convert.ToInt32(EditCevapKontrolSure.Text);
+				if (sure < 60)
+					beklet = 60 / sure;
 			}
 			
 			ProgressBar1.Max = beklet;
