@@ -17,10 +17,10 @@ namespace DataModule1.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Db).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ADODB).TypeHandle);
-			hm();
+			EnsureDataModule1Initialized();
 		}
 
-		public static void hm()
+		public static void EnsureDataModule1Initialized()
 		{
 		}
 		}

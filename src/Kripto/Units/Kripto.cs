@@ -16,7 +16,7 @@ namespace Kripto.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Dialogs).TypeHandle);
-			ho();
+			EnsureKriptoInitialized();
 		}
 
 		internal static int GuvenliRastgele(int Ust)
@@ -144,7 +144,7 @@ namespace Kripto.Units
 			return result;
 		}
 
-		public static void ho()
+		public static void EnsureKriptoInitialized()
 		{
 		}
 		}

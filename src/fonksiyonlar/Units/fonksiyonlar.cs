@@ -17,7 +17,7 @@ namespace fonksiyonlar.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Db).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ADODB).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			hn();
+			EnsureFonksiyonlarInitialized();
 		}
 
 		private static string TirnakKacir(string Deger)
@@ -373,7 +373,7 @@ namespace fonksiyonlar.Units
 			return result;
 		}
 
-		public static void hn()
+		public static void EnsureFonksiyonlarInitialized()
 		{
 		}
 		}

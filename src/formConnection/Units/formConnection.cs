@@ -50,13 +50,13 @@ namespace formConnection.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Kripto.Units.Kripto).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(fonksiyonlar.Units.fonksiyonlar).TypeHandle);
 			AppPath = System.IO.Path.GetDirectoryName(typeof(formConnection).Assembly.Location) + System.IO.Path.DirectorySeparatorChar;
-			hp();
+			EnsureFormConnectionInitialized();
 		}
 		
 		
 		
 		
-		public static void hp()
+		public static void EnsureFormConnectionInitialized()
 		{
 		}
 		}

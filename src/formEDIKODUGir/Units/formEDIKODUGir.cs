@@ -27,13 +27,13 @@ namespace formEDIKODUGir.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DBCtrls).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Db).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DataModule1.Units.DataModule1).TypeHandle);
-			hq();
+			EnsureFormEDIKODUGirInitialized();
 		}
 		
 		
 		
 		
-		public static void hq()
+		public static void EnsureFormEDIKODUGirInitialized()
 		{
 		}
 		}

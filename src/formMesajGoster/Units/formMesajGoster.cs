@@ -34,13 +34,13 @@ namespace formMesajGoster.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Grids).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DBGrids).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DataModule1.Units.DataModule1).TypeHandle);
-			hr();
+			EnsureFormMesajGosterInitialized();
 		}
 		
 		
 		
 		
-		public static void hr()
+		public static void EnsureFormMesajGosterInitialized()
 		{
 		}
 		}

@@ -30,7 +30,7 @@ namespace gumruk.Units
         /// Lists the control port and the request and response types, each declaration part both
         /// singly and as an array.
         /// </summary>
-        private sealed class ControlGateState
+        private sealed class ControlState
         {
             private Gumruk_Biztalk_EImzaTescil_Kontrol_KontrolTalepPort Gumruk_Biztalk_EImzaTescil_Kontrol_KontrolTalepPort;
             private TGelen TGelen;

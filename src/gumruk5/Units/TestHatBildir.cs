@@ -12,17 +12,17 @@ namespace gumruk5.Units
         static TestHatBildir()
         {
             RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
-            EnsureErrorTestInitialized();
+            EnsureLineNotificationTestInitialized();
         }
 
         /// <summary>
         /// Empty; calling it only forces the static constructor above to run.
         /// </summary>
-        public static void EnsureErrorTestInitialized()
+        public static void EnsureLineNotificationTestInitialized()
         {
         }
 
-        private sealed class ErrorTestState
+        private sealed class LineNotificationTestState
         {
             private Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort Gumruk_Biztalk_EImzaTescil_TestHatBildir_TestHatBildirTalepPort;
             private TGelen TGelen;

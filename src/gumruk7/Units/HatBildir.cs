@@ -12,17 +12,17 @@ namespace gumruk7.Units
         static HatBildir()
         {
             RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
-            EnsureErrorNotifierInitialized();
+            EnsureLineNotificationInitialized();
         }
 
         /// <summary>
         /// Empty; calling it only forces the static constructor above to run.
         /// </summary>
-        public static void EnsureErrorNotifierInitialized()
+        public static void EnsureLineNotificationInitialized()
         {
         }
 
-        private sealed class ErrorNotifierState
+        private sealed class LineNotificationState
         {
             private Gumruk_Biztalk_EImzaTescil_HatBildir_HatBildirTalepPort Gumruk_Biztalk_EImzaTescil_HatBildir_HatBildirTalepPort;
             private TGelen TGelen;

@@ -3,26 +3,26 @@ namespace Borland.Vcl.Units
     internal sealed class ActiveX
     {
         #region Initialization code from VCL assembly
-        internal static void gu(){}
+        internal static void EnsureActiveXInitialized(){}
         static ActiveX()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
-            gu();
+            EnsureActiveXInitialized();
         }
         #endregion Initialization code from VCL assembly
     }
     internal sealed class Windows
     {
         #region Initialization code from VCL assembly
-        internal static void gv(){}
+        internal static void EnsureWindowsInitialized(){}
         static Windows()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
-            gv();
+            EnsureWindowsInitialized();
         }
         #endregion Initialization code from VCL assembly
     }
@@ -48,11 +48,11 @@ namespace Borland.Vcl.Units
         [Borland.Delphi.TResourceKeyString()] public const string SMissingFileName = "Borland.Vcl.XmlConst:SMissingFileName";
         [Borland.Delphi.TResourceKeyString()] public const string SLine = "Borland.Vcl.XmlConst:SLine";
         #region Initialization code from VCL assembly
-        public static void gw(){}
+        public static void EnsureXmlConstInitialized(){}
         static XmlConst()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            gw();
+            EnsureXmlConstInitialized();
         }
         #endregion Initialization code from VCL assembly
     }
