@@ -25,8 +25,7 @@ namespace Borland.Vcl
 		{
 			// A direct cast, so a node of any other type throws InvalidCastException here, on
 			// first use and not at construction.
-			System.Xml.XmlEntity result = ((System.Xml.XmlEntity)((object)(CLRNode)));
-			return result;
+			return (System.Xml.XmlEntity)CLRNode;
 		}
 
 		/// <summary>
@@ -35,20 +34,17 @@ namespace Borland.Vcl
 		/// </summary>
 		protected internal string get_publicId()
 		{
-			string result = CLREntity.PublicId;
-			return result;
+			return CLREntity.PublicId;
 		}
 
 		protected internal string get_systemId()
 		{
-			string result = CLREntity.SystemId;
-			return result;
+			return CLREntity.SystemId;
 		}
 
 		protected internal string get_notationName()
 		{
-			string result = CLREntity.NotationName;
-			return result;
+			return CLREntity.NotationName;
 		}
 
 		/// <summary>
@@ -57,14 +53,12 @@ namespace Borland.Vcl
 		/// </summary>
 		protected internal string get_nodeName()
 		{
-			string result = base.get_nodeName();
-			return result;
+			return base.get_nodeName();
 		}
 
 		protected internal string get_nodeValue()
 		{
-			string result = base.get_nodeValue();
-			return result;
+			return base.get_nodeValue();
 		}
 
 		protected internal void set_nodeValue(string value)
@@ -74,110 +68,92 @@ namespace Borland.Vcl
 
 		protected internal ushort get_nodeType()
 		{
-			ushort result = base.get_nodeType();
-			return result;
+			return base.get_nodeType();
 		}
 
 		protected internal IDOMNode get_parentNode()
 		{
-			IDOMNode result = base.get_parentNode();
-			return result;
+			return base.get_parentNode();
 		}
 
 		protected internal IDOMNodeList get_childNodes()
 		{
-			IDOMNodeList result = base.get_childNodes();
-			return result;
+			return base.get_childNodes();
 		}
 
 		protected internal IDOMNode get_firstChild()
 		{
-			IDOMNode result = base.get_firstChild();
-			return result;
+			return base.get_firstChild();
 		}
 
 		protected internal IDOMNode get_lastChild()
 		{
-			IDOMNode result = base.get_lastChild();
-			return result;
+			return base.get_lastChild();
 		}
 
 		protected internal IDOMNode get_previousSibling()
 		{
-			IDOMNode result = base.get_previousSibling();
-			return result;
+			return base.get_previousSibling();
 		}
 
 		protected internal IDOMNode get_nextSibling()
 		{
-			IDOMNode result = base.get_nextSibling();
-			return result;
+			return base.get_nextSibling();
 		}
 
 		protected internal IDOMNamedNodeMap get_attributes()
 		{
-			IDOMNamedNodeMap result = base.get_attributes();
-			return result;
+			return base.get_attributes();
 		}
 
 		protected internal IDOMDocument get_ownerDocument()
 		{
-			IDOMDocument result = base.get_ownerDocument();
-			return result;
+			return base.get_ownerDocument();
 		}
 
 		protected internal string get_namespaceURI()
 		{
-			string result = base.get_namespaceURI();
-			return result;
+			return base.get_namespaceURI();
 		}
 
 		protected internal string get_prefix()
 		{
-			string result = base.get_prefix();
-			return result;
+			return base.get_prefix();
 		}
 
 		protected internal string get_localName()
 		{
-			string result = base.get_localName();
-			return result;
+			return base.get_localName();
 		}
 
 		protected internal IDOMNode insertBefore([In] IDOMNode newChild, [In] IDOMNode refChild)
 		{
-			IDOMNode result = base.insertBefore(newChild, refChild);
-			return result;
+			return base.insertBefore(newChild, refChild);
 		}
 
 		protected internal IDOMNode replaceChild([In] IDOMNode newChild, [In] IDOMNode oldChild)
 		{
-			IDOMNode result = base.replaceChild(newChild, oldChild);
-			return result;
+			return base.replaceChild(newChild, oldChild);
 		}
 
 		protected internal IDOMNode removeChild([In] IDOMNode childNode)
 		{
-			IDOMNode result = base.removeChild(childNode);
-			return result;
+			return base.removeChild(childNode);
 		}
 
 		protected internal IDOMNode appendChild([In] IDOMNode newChild)
 		{
-			IDOMNode result = base.appendChild(newChild);
-			return result;
+			return base.appendChild(newChild);
 		}
 
 		protected internal WordBool hasChildNodes()
 		{
-			WordBool result = base.hasChildNodes();
-			return result;
+			return base.hasChildNodes();
 		}
 
 		protected internal IDOMNode cloneNode(WordBool deep)
 		{
-			IDOMNode result = base.cloneNode(deep);
-			return result;
+			return base.cloneNode(deep);
 		}
 
 		protected internal void normalize()
@@ -187,8 +163,7 @@ namespace Borland.Vcl
 
 		protected internal WordBool supports([In] string feature, [In] string version)
 		{
-			WordBool result = base.supports(feature, version);
-			return result;
+			return base.supports(feature, version);
 		}
 
 		/// <summary>
@@ -254,8 +229,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				System.Xml.XmlEntity result = GetCLREntity();
-				return result;
+				return GetCLREntity();
 			}
 		}
 	}
@@ -279,32 +253,27 @@ namespace Borland.Vcl
 		{
 			// The cast is unchecked until it runs, so the wrong node type fails here and not in
 			// the constructor.
-			System.Xml.XmlNotation result = ((System.Xml.XmlNotation)((object)(CLRNode)));
-			return result;
+			return (System.Xml.XmlNotation)CLRNode;
 		}
 
 		protected internal string get_publicId()
 		{
-			string result = CLRNotation.PublicId;
-			return result;
+			return CLRNotation.PublicId;
 		}
 
 		protected internal string get_systemId()
 		{
-			string result = CLRNotation.SystemId;
-			return result;
+			return CLRNotation.SystemId;
 		}
 
 		protected internal string get_nodeName()
 		{
-			string result = base.get_nodeName();
-			return result;
+			return base.get_nodeName();
 		}
 
 		protected internal string get_nodeValue()
 		{
-			string result = base.get_nodeValue();
-			return result;
+			return base.get_nodeValue();
 		}
 
 		protected internal void set_nodeValue(string value)
@@ -314,110 +283,92 @@ namespace Borland.Vcl
 
 		protected internal ushort get_nodeType()
 		{
-			ushort result = base.get_nodeType();
-			return result;
+			return base.get_nodeType();
 		}
 
 		protected internal IDOMNode get_parentNode()
 		{
-			IDOMNode result = base.get_parentNode();
-			return result;
+			return base.get_parentNode();
 		}
 
 		protected internal IDOMNodeList get_childNodes()
 		{
-			IDOMNodeList result = base.get_childNodes();
-			return result;
+			return base.get_childNodes();
 		}
 
 		protected internal IDOMNode get_firstChild()
 		{
-			IDOMNode result = base.get_firstChild();
-			return result;
+			return base.get_firstChild();
 		}
 
 		protected internal IDOMNode get_lastChild()
 		{
-			IDOMNode result = base.get_lastChild();
-			return result;
+			return base.get_lastChild();
 		}
 
 		protected internal IDOMNode get_previousSibling()
 		{
-			IDOMNode result = base.get_previousSibling();
-			return result;
+			return base.get_previousSibling();
 		}
 
 		protected internal IDOMNode get_nextSibling()
 		{
-			IDOMNode result = base.get_nextSibling();
-			return result;
+			return base.get_nextSibling();
 		}
 
 		protected internal IDOMNamedNodeMap get_attributes()
 		{
-			IDOMNamedNodeMap result = base.get_attributes();
-			return result;
+			return base.get_attributes();
 		}
 
 		protected internal IDOMDocument get_ownerDocument()
 		{
-			IDOMDocument result = base.get_ownerDocument();
-			return result;
+			return base.get_ownerDocument();
 		}
 
 		protected internal string get_namespaceURI()
 		{
-			string result = base.get_namespaceURI();
-			return result;
+			return base.get_namespaceURI();
 		}
 
 		protected internal string get_prefix()
 		{
-			string result = base.get_prefix();
-			return result;
+			return base.get_prefix();
 		}
 
 		protected internal string get_localName()
 		{
-			string result = base.get_localName();
-			return result;
+			return base.get_localName();
 		}
 
 		protected internal IDOMNode insertBefore([In] IDOMNode newChild, [In] IDOMNode refChild)
 		{
-			IDOMNode result = base.insertBefore(newChild, refChild);
-			return result;
+			return base.insertBefore(newChild, refChild);
 		}
 
 		protected internal IDOMNode replaceChild([In] IDOMNode newChild, [In] IDOMNode oldChild)
 		{
-			IDOMNode result = base.replaceChild(newChild, oldChild);
-			return result;
+			return base.replaceChild(newChild, oldChild);
 		}
 
 		protected internal IDOMNode removeChild([In] IDOMNode childNode)
 		{
-			IDOMNode result = base.removeChild(childNode);
-			return result;
+			return base.removeChild(childNode);
 		}
 
 		protected internal IDOMNode appendChild([In] IDOMNode newChild)
 		{
-			IDOMNode result = base.appendChild(newChild);
-			return result;
+			return base.appendChild(newChild);
 		}
 
 		protected internal WordBool hasChildNodes()
 		{
-			WordBool result = base.hasChildNodes();
-			return result;
+			return base.hasChildNodes();
 		}
 
 		protected internal IDOMNode cloneNode(WordBool deep)
 		{
-			IDOMNode result = base.cloneNode(deep);
-			return result;
+			return base.cloneNode(deep);
 		}
 
 		protected internal void normalize()
@@ -427,8 +378,7 @@ namespace Borland.Vcl
 
 		protected internal WordBool supports([In] string feature, [In] string version)
 		{
-			WordBool result = base.supports(feature, version);
-			return result;
+			return base.supports(feature, version);
 		}
 
 		IDOMNode IDOMNode.insertBefore(IDOMNode newChild, IDOMNode refChild)
@@ -484,8 +434,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				System.Xml.XmlNotation result = GetCLRNotation();
-				return result;
+				return GetCLRNotation();
 			}
 		}
 	}
@@ -504,16 +453,14 @@ namespace Borland.Vcl
 		{
 			// Every call returns a new TCLRDOMImplementation, so callers do not share one
 			// instance.
-			IDOMImplementation result = new TCLRDOMImplementation(null);
-			return result;
+			return new TCLRDOMImplementation(null);
 		}
 
 		public override string Description()
 		{
 			// This string is the vendor's key in TDOMVendorList. Changing it changes how Find
 			// locates this vendor, and it must not match another registered vendor, or Add throws.
-			string result = "CLRXML";
-			return result;
+			return "CLRXML";
 		}
 
 		static TCLRDOMImplementationFactory()
@@ -546,44 +493,44 @@ namespace Borland.Vcl
 		[TMethodAttribute(4)]
 		public static string ClassName(MetaClass Self)
 		{
-			return TObjectHelper.ClassName(((__na21253d601aa31a4612b438b)(Self)));
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethodAttribute(4)]
 		public static bool ClassNameIs(MetaClass Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs(((__na21253d601aa31a4612b438b)(Self)), Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethodAttribute(4)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
 		{
-			return TObjectHelper.ClassParent(((__na21253d601aa31a4612b438b)(Self)));
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethodAttribute(4)]
 		public static Type ClassInfo(MetaClass Self)
 		{
-			return TObjectHelper.ClassInfo(((__na21253d601aa31a4612b438b)(Self)));
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethodAttribute(4)]
 		public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom(((__na21253d601aa31a4612b438b)(Self)), AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethodAttribute(4)]
 		public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress(((__na21253d601aa31a4612b438b)(Self)), AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethodAttribute(4)]
 		public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName(((__na21253d601aa31a4612b438b)(Self)), ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
@@ -688,44 +635,44 @@ namespace Borland.Vcl
 		[TMethodAttribute(4)]
 		public static string ClassName(MetaClass Self)
 		{
-			return TObjectHelper.ClassName(((__na21253d601aa31a4612b438b)(Self)));
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethodAttribute(4)]
 		public static bool ClassNameIs(MetaClass Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs(((__na21253d601aa31a4612b438b)(Self)), Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethodAttribute(4)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
 		{
-			return TObjectHelper.ClassParent(((__na21253d601aa31a4612b438b)(Self)));
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethodAttribute(4)]
 		public static Type ClassInfo(MetaClass Self)
 		{
-			return TObjectHelper.ClassInfo(((__na21253d601aa31a4612b438b)(Self)));
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethodAttribute(4)]
 		public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom(((__na21253d601aa31a4612b438b)(Self)), AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethodAttribute(4)]
 		public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress(((__na21253d601aa31a4612b438b)(Self)), AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethodAttribute(4)]
 		public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName(((__na21253d601aa31a4612b438b)(Self)), ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
@@ -788,8 +735,7 @@ namespace Borland.Vcl
 		/// </summary>
 		protected internal TDOMVendor GetVendors(int Index)
 		{
-			TDOMVendor result = FVendors[Index-0];
-			return result;
+			return FVendors[Index];
 		}
 
 		[Browsable(false)]
@@ -798,8 +744,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TDOMVendor result = GetVendors(Index);
-				return result;
+				return GetVendors(Index);
 			}
 		}
 
@@ -809,12 +754,8 @@ namespace Borland.Vcl
 		/// </summary>
 		public int Count()
 		{
-			int result;
 			TDOMVendor[] local = FVendors;
-			result = ((local != null)
-				? local.Length
-				: 0);
-			return result;
+			return local != null ? local.Length : 0;
 		}
 	}
 }
