@@ -24,7 +24,7 @@ namespace MD_5.Units
         internal static string ToHexString(int num)
         {
             int byteIndex;
-            string s, hex;
+            string hex;
             string hexChars = "0123456789abcdef";
             hex = "";
             byteIndex = 0;
@@ -34,8 +34,7 @@ namespace MD_5.Units
                 byteIndex++;
             }
             while (byteIndex != 4);
-            s = hex;
-            return s;
+            return hex;
         }
 
         /// <summary>
@@ -55,7 +54,7 @@ namespace MD_5.Units
             {
                 // Character i goes to word i/4 at bit 8*(i%4), so "abc" makes word 0 equal
                 // 0x00636261.
-                blocks[index >> 2] |= ((int) str[index]) << ((index % 4) << 3);
+                blocks[index >> 2] |= str[index] << ((index % 4) << 3);
             }
             // index now equals length, so the 0x80 marker lands in the byte right after the text;
             // "abc" becomes 0x80636261.
@@ -75,16 +74,14 @@ namespace MD_5.Units
         {
             int low = unchecked((x & 0xffff) + (y & 0xffff));
             int high = unchecked((int) ((uint) x >> 0x10) + (int) ((uint) y >> 0x10) + (int) ((uint) low >> 0x10));
-            int sum = unchecked((high << 0x10) | (low & 0xffff));
-            return sum;
+            return unchecked((high << 0x10) | (low & 0xffff));
         }
 
         internal static int RotateLeft(int num, int cnt)
         {
             // The right part shifts as uint so the sign bit is not copied in. cnt must stay in
             // 0..31; the shifts used here run from 4 to 23.
-            int rotated = unchecked((num << cnt) | (int) ((uint) num >> (0x20 - cnt)));
-            return rotated;
+            return unchecked((num << cnt) | (int) ((uint) num >> (0x20 - cnt)));
         }
 
         /// <summary>
@@ -93,8 +90,7 @@ namespace MD_5.Units
         /// </summary>
         internal static int Md5Common(int q, int a, int b, int x, int s, int t)
         {
-            int result = AddUnsigned(RotateLeft(AddUnsigned(AddUnsigned(a, q), AddUnsigned(x, t)), s), b);
-            return result;
+            return AddUnsigned(RotateLeft(AddUnsigned(AddUnsigned(a, q), AddUnsigned(x, t)), s), b);
         }
 
         /// <summary>
@@ -102,8 +98,7 @@ namespace MD_5.Units
         /// </summary>
         internal static int StepF(int a, int b, int c, int d, int x, int s, int t)
         {
-            int result = Md5Common((b & c) | (~b & d), a, b, x, s, t);
-            return result;
+            return Md5Common((b & c) | (~b & d), a, b, x, s, t);
         }
 
         /// <summary>
@@ -111,8 +106,7 @@ namespace MD_5.Units
         /// </summary>
         internal static int StepG(int a, int b, int c, int d, int x, int s, int t)
         {
-            int result = Md5Common((b & d) | (c & ~d), a, b, x, s, t);
-            return result;
+            return Md5Common((b & d) | (c & ~d), a, b, x, s, t);
         }
 
         /// <summary>
@@ -120,8 +114,7 @@ namespace MD_5.Units
         /// </summary>
         internal static int StepH(int a, int b, int c, int d, int x, int s, int t)
         {
-            int result = Md5Common((b ^ c) ^ d, a, b, x, s, t);
-            return result;
+            return Md5Common((b ^ c) ^ d, a, b, x, s, t);
         }
 
         /// <summary>
@@ -129,8 +122,7 @@ namespace MD_5.Units
         /// </summary>
         internal static int StepI(int a, int b, int c, int d, int x, int s, int t)
         {
-            int result = Md5Common(c ^ (b | ~d), a, b, x, s, t);
-            return result;
+            return Md5Common(c ^ (b | ~d), a, b, x, s, t);
         }
 
         /// <summary>
@@ -143,7 +135,6 @@ namespace MD_5.Units
             int stateB;
             int stateC;
             int stateD;
-            string s;
             int[] blocks = str2blks_MD5(str);
             // Standard MD5 initial chaining values, written as signed ints.
             stateA = 1732584193;
@@ -235,8 +226,7 @@ namespace MD_5.Units
                 offset += 0x10;
             }
             // Emits A, B, C, D in that order, each lowest byte first as ToHexString writes it.
-            s = ToHexString(stateA) + ToHexString(stateB) + ToHexString(stateC) + ToHexString(stateD);
-            return s;
+            return ToHexString(stateA) + ToHexString(stateB) + ToHexString(stateC) + ToHexString(stateD);
         }
 
         public static void EnsureMd5Initialized()
