@@ -141,9 +141,9 @@ namespace fonksiyonlar.Units
 
 		public static void TabloStringKolonGuncelle(string TabloAdi, string KolonAdi, ushort EskiUzunluk, ushort YeniUzunluk, string NullDurumu, bool KonstSil, string KonstName)
 		{
-			bool xvarmi;
+			bool EskiKolonVarmi;
 			string id;
-			xvarmi = false;
+			EskiKolonVarmi = false;
 			DataModule1.Units.DataModule1.DM1.IMQuery.Close();
 			DataModule1.Units.DataModule1.DM1.IMQuery.SQL.Clear();
 			DataModule1.Units.DataModule1.DM1.IMQuery.SQL.Append("SELECT id FROM SYSOBJECTS WHERE name = '" + TirnakKacir(TabloAdi) + "'");
@@ -162,11 +162,11 @@ namespace fonksiyonlar.Units
 				DataModule1.Units.DataModule1.DM1.IMQuery.Open();
 				if (DataModule1.Units.DataModule1.DM1.IMQuery.RecordCount > 0)
 				{
-					xvarmi = true;
+					EskiKolonVarmi = true;
 				}
 				DataModule1.Units.DataModule1.DM1.IMQuery.Close();
 			}
-			if (xvarmi)
+			if (EskiKolonVarmi)
 			{
 				if (KonstSil)
 				{
