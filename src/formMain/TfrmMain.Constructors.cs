@@ -65,8 +65,7 @@ namespace formMain {
             int i, lastTable;
             System.Data.DataSet sonuc;
             int j, lastRow;
-            string Result;
-            string result = default(string);
+            string result;
             gumruk2.GumrukWS GumrukWS = new gumruk2.GumrukWS();
             try {
                 // A failure to read the system proxy is only logged, and the call still goes ahead
@@ -95,8 +94,7 @@ namespace formMain {
                     }
                 }
             }
-            Result = result;
-            return Result;
+            return result;
         }
     }
 }

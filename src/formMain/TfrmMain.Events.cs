@@ -581,7 +581,7 @@ namespace formMain{
                           // GelenZaman is a Julian day and is converted back to a date for
                           // display. Example: Julian day 2456154.5 corresponds to midnight at the
                           // start of a calendar day.
-                          this.LabelGecerlilik.Caption = Borland.Vcl.Units.SysUtils.DateToStr( Borland.Vcl.Units.DateUtils.JulianDateToDateTime( Convert.ToDouble( DataModule1.Units.DataModule1.DM1.GelenZaman)));
+                          this.LabelGecerlilik.Caption = Borland.Vcl.Units.SysUtils.DateToStr( Borland.Vcl.Units.DateUtils.JulianDateToDateTime( DataModule1.Units.DataModule1.DM1.GelenZaman));
                         }  
                         DataModule1.Units.DataModule1.DM1.DsSabitler.Open() ;
                         if( DataModule1.Units.DataModule1.DM1.DsSabitler.RecordCount > 0) {

@@ -59,9 +59,7 @@ namespace formMesajGoster
         
         public void ADOQuery1CalcFields(Borland.Vcl.TDataSet DataSet)
         {
-            int MyTipi;
-            MyTipi = ADOQuery1WSMQTIPI.Value;
-            switch(MyTipi)
+            switch(ADOQuery1WSMQTIPI.Value)
             {
                 case 0:
                     ADOQuery1WSMQTipiStr.Value = "Kontrol";

@@ -41,18 +41,12 @@ namespace gumruk6
 		[return: XmlElement("Root", Namespace="http://schemas.microsoft.com/BizTalk/2003/Any")]
 		public XmlNode Kontrol([XmlElement(Namespace="http://LoginKontrol.TestKontrolGelen")] TGelen Gelen)
 		{
-			string methodName = "Kontrol";
-			object[] parameters = new object[1];
-			object[] results;
-			parameters[0] = Gelen;
 			// Invoke sends the request and waits for the reply; transport errors and SOAP faults
 			// are thrown from here rather than returned.
-			results = Invoke(methodName, parameters);
-			XmlNode result;
+			object[] results = Invoke("Kontrol", new object[] {Gelen});
 			// The "as" cast yields null when the first result is not an XmlNode, so callers must
 			// check for null.
-			result = results[0] as XmlNode;
-			return result;
+			return results[0] as XmlNode;
 		}
 		/// <summary>
 		/// BeginKontrol and EndKontrol split the same call into an asynchronous pair; EndKontrol
@@ -60,19 +54,12 @@ namespace gumruk6
 		/// </summary>
 		public System.IAsyncResult BeginKontrol(TGelen Gelen, System.AsyncCallback callback, object asyncState)
 		{
-			string methodName = "Kontrol";
-			object[] parameters = new object[1];
-			parameters[0] = Gelen;
-			System.IAsyncResult result;
-			result = BeginInvoke(methodName, parameters, callback, asyncState);
-			return result;
+			return BeginInvoke("Kontrol", new object[] {Gelen}, callback, asyncState);
 		}
 		public XmlNode EndKontrol(System.IAsyncResult asyncResult)
 		{
 			object[] results = EndInvoke(asyncResult);
-			XmlNode result;
-			result = results[0] as XmlNode;
-			return result;
+			return results[0] as XmlNode;
 		}
 	}
 	[TUnitName("gumruk6.TestKontrol")]

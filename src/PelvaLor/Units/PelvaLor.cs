@@ -67,18 +67,14 @@ namespace PelvaLor.Units
             // The data module is created before the main form so that DM1 is set when the form is
             // built. The ref argument is a local copy, so DM1 changes only after CreateForm
             // returns. If the object is not a TDM1, as yields null.
-            TApplication application = global::Borland.Vcl.Units.Forms.Application;
-            global::DataModule1.TDM1.MetaTDM1 dataModuleClass = global::DataModule1.TDM1.MetaTDM1.Instance;
             object dataModule = global::DataModule1.Units.DataModule1.DM1;
-            application.CreateForm(dataModuleClass, ref dataModule);
+            global::Borland.Vcl.Units.Forms.Application.CreateForm(global::DataModule1.TDM1.MetaTDM1.Instance, ref dataModule);
             global::DataModule1.Units.DataModule1.DM1 = dataModule as global::DataModule1.TDM1;
 
             // A data module is not a form, so frmMain is the first form created and becomes the
             // application's main form.
-            TApplication mainApplication = global::Borland.Vcl.Units.Forms.Application;
-            global::formMain.TfrmMain.MetaTfrmMain mainFormClass = global::formMain.TfrmMain.MetaTfrmMain.Instance;
             object mainForm = global::formMain.Units.formMain.frmMain;
-            mainApplication.CreateForm(mainFormClass, ref mainForm);
+            global::Borland.Vcl.Units.Forms.Application.CreateForm(global::formMain.TfrmMain.MetaTfrmMain.Instance, ref mainForm);
             global::formMain.Units.formMain.frmMain = mainForm as global::formMain.TfrmMain;
 
             // Processes messages until the main form closes.
