@@ -20,8 +20,7 @@ namespace gumruk1 {
             this.Url = "https://bilgewebservisler.gumruk.gov.tr/Gumruk.Biztalk.Integration/Tescil.asmx";
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Gumruk.BizTalk.Integration/Gumruk_Biztalk_EImzaTescil_Tescil_PortTescil/Tescil" +
-            "", RequestNamespace="http://Gumruk.BizTalk.Integration", ResponseNamespace="http://Gumruk.BizTalk.Integration", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Gumruk.BizTalk.Integration/Gumruk_Biztalk_EImzaTescil_Tescil_PortTescil/Tescil", RequestNamespace="http://Gumruk.BizTalk.Integration", ResponseNamespace="http://Gumruk.BizTalk.Integration", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void Tescil([System.Xml.Serialization.XmlElementAttribute(Namespace="http://schemas.microsoft.com/BizTalk/2003/Any")] ref System.Xml.XmlNode Root) {
             object[] results = this.Invoke("Tescil", new object[] {
                         Root});

@@ -38,8 +38,7 @@ namespace fonksiyonlar.Units
 			if (DataModule1.Units.DataModule1.DM1.IMQuery.RecordCount > 0)
 			{
 				DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = "if not exists (select 1 from syscolumns where name = '" + TirnakKacir(KolonAdi) + "' AND id = " + DataModule1.Units.DataModule1.DM1.IMQuery.FieldByName("id").AsString + ")";
-				DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = DataModule1.Units.DataModule1.DM1.ImCommand.CommandText + " ALTER TABLE " + TabloAdi + " ADD " + KolonAdi + " " + Tipi + " " + NullDurumu + " DEFAULT " + StandartDeger + " WITH VALUES" +
-				"";
+				DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = DataModule1.Units.DataModule1.DM1.ImCommand.CommandText + " ALTER TABLE " + TabloAdi + " ADD " + KolonAdi + " " + Tipi + " " + NullDurumu + " DEFAULT " + StandartDeger + " WITH VALUES";
 				DataModule1.Units.DataModule1.DM1.ImCommand.Execute();
 			}
 			DataModule1.Units.DataModule1.DM1.IMQuery.Close();
@@ -158,7 +157,7 @@ namespace fonksiyonlar.Units
 			{
 				DataModule1.Units.DataModule1.DM1.IMQuery.Close();
 				DataModule1.Units.DataModule1.DM1.IMQuery.SQL.Clear();
-				DataModule1.Units.DataModule1.DM1.IMQuery.SQL.Append("select 1 from  syscolumns where  name = '" + TirnakKacir(KolonAdi) + "' AND id = " + id + " and length = " + Borland.Vcl.Units.SysUtils.IntToStr(EskiUzunluk) + "");
+				DataModule1.Units.DataModule1.DM1.IMQuery.SQL.Append("select 1 from  syscolumns where  name = '" + TirnakKacir(KolonAdi) + "' AND id = " + id + " and length = " + Borland.Vcl.Units.SysUtils.IntToStr(EskiUzunluk));
 				DataModule1.Units.DataModule1.DM1.IMQuery.Open();
 				if (DataModule1.Units.DataModule1.DM1.IMQuery.RecordCount > 0)
 				{
@@ -171,8 +170,7 @@ namespace fonksiyonlar.Units
 				if (KonstSil)
 				{
 					DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = "if exists (select 1 from  sysobjects where  id = object_id('" + TirnakKacir(TabloAdi) + "') and type = 'U') " +
-					" ALTER TABLE " + TabloAdi + " DROP constraint " + KonstName + "" +
-					"";
+					" ALTER TABLE " + TabloAdi + " DROP constraint " + KonstName;
 					DataModule1.Units.DataModule1.DM1.ImCommand.Execute();
 				}
 				DataModule1.Units.DataModule1.DM1.IMQuery.Close();
@@ -182,16 +180,14 @@ namespace fonksiyonlar.Units
 				if (DataModule1.Units.DataModule1.DM1.IMQuery.RecordCount > 0)
 				{
 					DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = "if exists (select 1 from  syscolumns where  name = '" + TirnakKacir(KolonAdi) + "' AND id = " + DataModule1.Units.DataModule1.DM1.IMQuery.FieldByName("id").AsString + " and length = " + Borland.Vcl.Units.SysUtils.IntToStr(EskiUzunluk) + ")";
-					DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = DataModule1.Units.DataModule1.DM1.ImCommand.CommandText + " ALTER TABLE " + TabloAdi + " ALTER COLUMN " + KolonAdi + " varchar(" + Borland.Vcl.Units.SysUtils.IntToStr(YeniUzunluk) + ") " + NullDurumu +
-					"";
+					DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = DataModule1.Units.DataModule1.DM1.ImCommand.CommandText + " ALTER TABLE " + TabloAdi + " ALTER COLUMN " + KolonAdi + " varchar(" + Borland.Vcl.Units.SysUtils.IntToStr(YeniUzunluk) + ") " + NullDurumu;
 					DataModule1.Units.DataModule1.DM1.ImCommand.Execute();
 				}
 				DataModule1.Units.DataModule1.DM1.IMQuery.Close();
 				if (KonstSil)
 				{
 					DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = "if exists (select 1 from  sysobjects where  id = object_id('" + TirnakKacir(TabloAdi) + "') and type = 'U') " +
-					" ALTER TABLE " + TabloAdi + " ADD constraint " + KonstName + " primary key (" + KolonAdi + ")" +
-					"";
+					" ALTER TABLE " + TabloAdi + " ADD constraint " + KonstName + " primary key (" + KolonAdi + ")";
 					DataModule1.Units.DataModule1.DM1.ImCommand.Execute();
 				}
 			}
@@ -206,8 +202,7 @@ namespace fonksiyonlar.Units
 			if (DataModule1.Units.DataModule1.DM1.IMQuery.RecordCount > 0)
 			{
 				DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = "if not exists (select 1 from syscolumns where name = '" + TirnakKacir(KolonAdi) + "' AND id = " + DataModule1.Units.DataModule1.DM1.IMQuery.FieldByName("id").AsString + ")";
-				DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = DataModule1.Units.DataModule1.DM1.ImCommand.CommandText + " ALTER TABLE " + TabloAdi + " ADD " + KolonAdi + " " + Tipi + " " + NullDurumu +
-				"";
+				DataModule1.Units.DataModule1.DM1.ImCommand.CommandText = DataModule1.Units.DataModule1.DM1.ImCommand.CommandText + " ALTER TABLE " + TabloAdi + " ADD " + KolonAdi + " " + Tipi + " " + NullDurumu;
 				DataModule1.Units.DataModule1.DM1.ImCommand.Execute();
 			}
 			DataModule1.Units.DataModule1.DM1.IMQuery.Close();
