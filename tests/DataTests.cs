@@ -11,7 +11,7 @@ using WinForms = System.Windows.Forms;
 
 namespace PelvaLor.Tests
 {
-    /// <summary>The jobs on the database, behind the licence gate.</summary>
+    /// <summary>The work on the Impex database, behind the licence gate.</summary>
     public class DataTests : BehindTheGate
     {
         [Fact]
