@@ -166,8 +166,8 @@ namespace formConnection
         
         [Borland.Delphi.TIdentifier("CreateNew")]
         public TfrmConnection(System.ComponentModel.Component AOwner, int Dummy = 0, 
-            Borland.Vcl.TCustomForm.__n42ae3995bb5a27f8201ec102 a = 0):
-            base(AOwner, Dummy, a)
+            Borland.Vcl.TCustomForm.__n42ae3995bb5a27f8201ec102 Options = 0):
+            base(AOwner, Dummy, Options)
         {
         }
         

@@ -87,7 +87,7 @@ namespace formGeciciSil
         }
 
         [TIdentifier("CreateNew")]
-        public TfrmGeciciSil(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCustomForm.__n42ae3995bb5a27f8201ec102))] TCustomForm.__n42ae3995bb5a27f8201ec102 a) : base(AOwner, Dummy, a)
+        public TfrmGeciciSil(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCustomForm.__n42ae3995bb5a27f8201ec102))] TCustomForm.__n42ae3995bb5a27f8201ec102 Options) : base(AOwner, Dummy, Options)
         {
         }
 
