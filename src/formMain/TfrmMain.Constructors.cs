@@ -62,9 +62,9 @@ namespace formMain {
 
         public string IslemSonucGetirDort(string GUID)
         {
-            int i, lastTable;
+            int i;
             System.Data.DataSet sonuc;
-            int j, lastRow;
+            int j;
             string result;
             gumruk2.GumrukWS GumrukWS = new gumruk2.GumrukWS();
             try {
@@ -87,9 +87,9 @@ namespace formMain {
             result = "";
             // Scans every table whose first column caption is "Islem" and keeps overwriting, so
             // the last row of the last such table wins; returns "" if none match.
-            for (i = 0, lastTable = sonuc.Tables.Count - 1; i <= lastTable; i++) {
+            for (i = 0; i < sonuc.Tables.Count; i++) {
                 if ((sonuc.Tables[i].Columns.Count > 0) && (string.CompareOrdinal(sonuc.Tables[i].Columns[0].Caption, "Islem") == 0)) {
-                    for (j = 0, lastRow = sonuc.Tables[i].Rows.Count - 1; j <= lastRow; j++) {
+                    for (j = 0; j < sonuc.Tables[i].Rows.Count; j++) {
                         result = sonuc.Tables[i].Rows[j]["Islem"].ToString();
                     }
                 }
