@@ -67,15 +67,7 @@ namespace formMain {
             int j;
             string result;
             gumruk2.GumrukWS GumrukWS = new gumruk2.GumrukWS();
-            try {
-                // A failure to read the system proxy is only logged, and the call still goes ahead
-                // without that proxy.
-                GumrukWS.Proxy = System.Net.WebProxy.GetDefaultProxy();
-            }
-            catch (System.Exception) {
-                KonsolaYaz("Hata: Explorer porxy ayarları okunamadı!", "KIRMIZI");
-            }
-            GumrukWS.Timeout = DataModule1.Units.DataModule1.DM1.ServiceTimeOut;
+            ServisHazirla(GumrukWS);
 
             try {
                 sonuc = GumrukWS.IslemSonucGetir4(GUID);

@@ -266,8 +266,8 @@ namespace formMain{
                      }
 
     /// <summary>
-    /// Every service call goes through the system proxy, as lemdeKalmGeiciTescilNoSil1Click's
-    /// does, with the program's time-out.
+    /// Every service call goes through the system proxy, with the program's time-out. A failure to
+    /// read the proxy is only logged, and the call still goes ahead without it.
     /// </summary>
     internal void ServisHazirla(System.Web.Services.Protocols.SoapHttpClientProtocol Servis) {
                       try {

@@ -125,18 +125,7 @@ namespace formMain
 					
 					_WTransfer_gumruk = new GumrukWS();
 					
-					try
-					{
-						// If the system proxy cannot be read, the error is logged and the call
-						// goes ahead without a proxy setting.
-						_WTransfer_gumruk.Proxy = WebProxy.GetDefaultProxy();
-					}
-					catch (Exception gpe)
-					{
-						KonsolaYaz("Hata: " + "Explorer porxy ayarları okunamadı!", "KIRMIZI");
-					}
-					
-					_WTransfer_gumruk.Timeout = DM1.ServiceTimeOut;
+					ServisHazirla(_WTransfer_gumruk);
 					try
 					{
 						string _SonucStr = _WTransfer_gumruk.IslemdeKalmisGeciciNumaraSil(DM1.GeciciEDIKodu, DM1.GeciciSifre, DM1.GeciciTescilNo, "");
